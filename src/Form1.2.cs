@@ -444,82 +444,6 @@ namespace WelvoRix
 
         // ----------- SUPPORT FUNCTIONS ---------------------------       
 
-        private async System.Threading.Tasks.Task convertUnit(int type)
-        {
-            switch (type)
-            {
-                case 0:
-                    //PPT
-                    retPPT.Enabled = true;
-                    tbMax.Text = (System.Convert.ToDouble(tbMax.Text) * 2).ToString();
-                    tbMin.Text = (System.Convert.ToDouble(tbMin.Text) * 2).ToString();
-                    tbMaxSat.Text = (System.Convert.ToDouble(tbMaxSat.Text) * 2).ToString();
-                    tbSaltH.Text = (System.Convert.ToDouble(tbSaltH.Text) * 2).ToString();
-                    tbSaltL.Text = (System.Convert.ToDouble(tbSaltL.Text) * 2).ToString();
-                    tbTempHigh.Text = ((System.Convert.ToDouble(tbTempHigh.Text) * 9 / 5) + 32).ToString();
-                    tbTempLow.Text = ((System.Convert.ToDouble(tbTempLow.Text) * 9 / 5) + 32).ToString();
-                    tbOffsetP.Text = ((System.Convert.ToDouble(tbOffsetP.Text)).ToString());
-                    tbSatOffset.Text = (System.Convert.ToDouble(tbSatOffset.Text) * 2).ToString();
-                    break;
-                case 1:
-                    //%
-                    retPPT.Checked = false;
-                    retPPT.Enabled = false;
-                    tbMax.Text = (System.Convert.ToDouble(tbMax.Text) / 2).ToString();
-                    tbMin.Text = (System.Convert.ToDouble(tbMin.Text) / 2).ToString();
-                    tbMaxSat.Text = (System.Convert.ToDouble(tbMaxSat.Text) / 2).ToString();
-                    tbSaltH.Text = (System.Convert.ToDouble(tbSaltH.Text) / 2).ToString();
-                    tbSaltL.Text = (System.Convert.ToDouble(tbSaltL.Text) / 2).ToString();
-                    tbTempHigh.Text = ((System.Convert.ToDouble(tbTempHigh.Text) % 9 / 5) + 32).ToString();
-                    tbTempLow.Text = ((System.Convert.ToDouble(tbTempLow.Text) % 9 / 5) + 32).ToString();
-                    tbOffsetP.Text = ((System.Convert.ToDouble(tbOffsetP.Text))).ToString();
-                    tbSatOffset.Text = (System.Convert.ToDouble(tbSatOffset.Text) / 2).ToString();
-                    break;
-                case 2:
-                    //Fahrenheit
-                    cmbTempType.SelectedIndex = 1;
-                    // C to F: 20 becomes 68.
-                    tbTempHigh.Text = ((System.Convert.ToDouble(tbTempHigh.Text) * 9 / 5) + 32).ToString();
-                    tbTempLow.Text = ((System.Convert.ToDouble(tbTempLow.Text) * 9 / 5) + 32).ToString();
-                    break;
-                case 3:
-                    //Celsius
-                    cmbTempType.SelectedIndex = 0;
-                    tbTempHigh.Text = ((System.Convert.ToDouble(tbTempHigh.Text) - 32) * 5 / 9 + 32).ToString();
-                    tbTempLow.Text = ((System.Convert.ToDouble(tbTempLow.Text) - 32) * 5 / 9 + 32).ToString();
-                    break;
-            }
-        }
-
-        private async System.Threading.Tasks.Task writeSlaveValue(Accessory slave)
-        {
-            slave.saturationMaxUnits = cmbMaxSatCo2.SelectedIndex;
-            slave.saturationMinUnits = cmbMinSatCO2.SelectedIndex;
-            slave.saturationHighSaltJump = cmbSaltHighJumpCO2.SelectedIndex;
-            slave.saltJumpLowTriggerLevelUnits = cmbSaltLowJumpCO2.SelectedIndex;
-            slave.temperatureDisplayUnits = cmbTempHighCO2.SelectedIndex;
-            slave.temperatureCompensation = cmbTCType.SelectedIndex;
-            slave.PPB = cmbPPBco2.SelectedIndex;
-            // rampDiff is only written while cmbAdvDiff is enabled; otherwise the slave keeps its
-            // previous value.
-            if (cmbAdvDiff.Enabled == true)
-            {
-                slave.advAlarm = cmbPPMorPPBadv.SelectedIndex;
-                if ((cmbPPMorPPBadv.SelectedItem as string) == "NA")
-                {
-                    slave.rampDiff = cmbAdvDiff.SelectedItem.ToString();
-                }
-                else
-                {
-                    // The difference is scaled by the selected unit index plus 1, so "1.5" becomes
-                    // "1.5" at index 0 and "3" at index 1. A null SelectedItem throws here.
-                    slave.rampDiff = (double.Parse(cmbAdvDiff.SelectedItem.ToString()) * (cmbPPMorPPBadv.SelectedIndex + 1)).ToString();
-                }
-            }
-
-            function.writeSlaveValues(slave);
-        }
-
         private async System.Threading.Tasks.Task writeIntervals(string[] intervals)
         {
             // Distinct removes duplicates within this array only. Items already in the combo box
@@ -541,7 +465,7 @@ namespace WelvoRix
                 try
                 {
                     function.setTime();
-                    logSensorData(sPort);
+                    readSensorsLogAsync(sPort);
                 }
                 catch { }
                 logTick = 0;
@@ -627,7 +551,7 @@ namespace WelvoRix
         {
             try
             {
-                readStatus(sPort);
+                readStatusAsync(sPort);
                 string[] split = function.Parse(status);
                 cmbType.Items.Clear();
                 cmbType.Enabled = true;

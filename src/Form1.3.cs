@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Management;
 
-using Functions;
+using static WelvoRix.Functions;
 
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -20,7 +20,7 @@ namespace WelvoRix
         private void configureCalTab()
         {
             //Read Model Number
-            readStatus(sPort);
+            readStatusAsync(sPort);
             // Field 1 of the parsed status is the model name. A reply that parses to a single
             // field has no model, so the tab is left untouched.
             string[] statusStringParsed = function.Parse(status);
@@ -227,10 +227,10 @@ namespace WelvoRix
             try
             {
                 detectDeviceType();
-                readSN(sPort);
-                readDOM(sPort);
-                readHW(sPort);
-                readFW(sPort);
+                readSNAsync(sPort);
+                readDOMAsync(sPort);
+                readHWAsync(sPort);
+                readFWAsync(sPort);
             }
             catch (Exception ex)
             {
@@ -242,7 +242,7 @@ namespace WelvoRix
         {
             try
             {
-                setClock(sPort);
+                syncClockAsync(sPort);
             }
             catch (Exception ex)
             {
@@ -254,7 +254,7 @@ namespace WelvoRix
         {
             try
             {
-                readSensorData(sPort);
+                readSensorsAsync(sPort);
             }
             catch (Exception ex)
             {
@@ -266,7 +266,7 @@ namespace WelvoRix
         {
             try
             {
-                readSensorData(sPort);
+                readSensorsAsync(sPort);
             }
             catch (Exception ex)
             {
@@ -278,7 +278,7 @@ namespace WelvoRix
         {
             try
             {
-                readStatus(sPort);
+                readStatusAsync(sPort);
             }
             catch (Exception ex)
             {
@@ -297,7 +297,7 @@ namespace WelvoRix
             {
                 try
                 {
-                    clearNVRAM(sPort);
+                    eraseDataLog(sPort);
                 }
                 catch (Exception ex)
                 {
@@ -314,7 +314,7 @@ namespace WelvoRix
             {
                 try
                 {
-                    clearCAL(sPort);
+                    updateOffsets(sPort);
                 }
                 catch (Exception ex)
                 {
@@ -337,7 +337,7 @@ namespace WelvoRix
 
             try
             {
-                calOffset(sPort, 1, tbOffset1.Text);
+                setCO2Offset(sPort, 1, tbOffset1.Text);
             }
             catch (Exception ex)
             {
@@ -354,7 +354,7 @@ namespace WelvoRix
             }
             try
             {
-                calSpan(sPort, 1, tbSpan1.Text);
+                setCO2Fine(sPort, 1, tbSpan1.Text);
             }
             catch (Exception ex)
             {
@@ -369,7 +369,7 @@ namespace WelvoRix
         {
             try
             {
-                calAnalog(sPort, 1, trkOffset1.Value.ToString());
+                setO2Offset(sPort, 1, trkOffset1.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -386,7 +386,7 @@ namespace WelvoRix
             }
             try
             {
-                calOffset(sPort, 2, tbOffset2.Text);
+                setCO2Offset(sPort, 2, tbOffset2.Text);
             }
             catch (Exception ex)
             {
@@ -403,7 +403,7 @@ namespace WelvoRix
             }
             try
             {
-                calSpan(sPort, 2, tbSpan2.Text);
+                setCO2Fine(sPort, 2, tbSpan2.Text);
             }
             catch (Exception ex)
             {
@@ -417,7 +417,7 @@ namespace WelvoRix
         {
             try
             {
-                calAnalog(sPort, 2, trkOffset2.Value.ToString());
+                setO2Offset(sPort, 2, trkOffset2.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -434,7 +434,7 @@ namespace WelvoRix
             }
             try
             {
-                calOffset(sPort, 3, tbOffset3.Text);
+                setCO2Offset(sPort, 3, tbOffset3.Text);
             }
             catch (Exception ex)
             {
@@ -452,7 +452,7 @@ namespace WelvoRix
             }
             try
             {
-                calSpan(sPort, 3, tbSpan3.Text);
+                setCO2Fine(sPort, 3, tbSpan3.Text);
             }
             catch (Exception ex)
             {
@@ -465,7 +465,7 @@ namespace WelvoRix
         {
             try
             {
-                calAnalog(sPort, 3, trkOffset3.Value.ToString());
+                setO2Offset(sPort, 3, trkOffset3.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -483,7 +483,7 @@ namespace WelvoRix
             }
             try
             {
-                calOffset(sPort, 4, tbOffset4.Text);
+                setCO2Offset(sPort, 4, tbOffset4.Text);
             }
             catch (Exception ex)
             {
@@ -501,7 +501,7 @@ namespace WelvoRix
             }
             try
             {
-                calSpan(sPort, 4, tbSpan4.Text);
+                setCO2Fine(sPort, 4, tbSpan4.Text);
             }
             catch (Exception ex)
             {
@@ -514,7 +514,7 @@ namespace WelvoRix
         {
             try
             {
-                calAnalog(sPort, 4, trkOffset4.Value.ToString());
+                setO2Offset(sPort, 4, trkOffset4.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -532,7 +532,7 @@ namespace WelvoRix
             }
             try
             {
-                calOffset(sPort, 5, tbOffset5.Text);
+                setCO2Offset(sPort, 5, tbOffset5.Text);
             }
             catch (Exception ex)
             {
@@ -550,7 +550,7 @@ namespace WelvoRix
             }
             try
             {
-                calSpan(sPort, 5, tbSpan5.Text);
+                setCO2Fine(sPort, 5, tbSpan5.Text);
             }
             catch (Exception ex)
             {
@@ -741,7 +741,7 @@ namespace WelvoRix
 
             try
             {
-                commissionBoard(sPort, tempBus, cmbDeviceAddress.SelectedIndex);
+                CommissionBoard(sPort, tempBus, cmbDeviceAddress.SelectedIndex);
             }
             catch (Exception ex)
             {
@@ -823,7 +823,7 @@ namespace WelvoRix
 
             // Convert.ToInt16 throws FormatException on empty or non-numeric text, and
             // OverflowException outside -32768..32767. Neither is caught in the pump handlers.
-            pumpPWM(sPort, direction, 1, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 1, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnTest_Click(object sender, EventArgs e)
@@ -835,7 +835,7 @@ namespace WelvoRix
                 direction = 0;
             try
             {
-                pumpCont(sPort, direction, 1);    
+                PumpContinuous(sPort, direction, 1);    
             }
             catch(Exception ex)
             {
@@ -853,7 +853,7 @@ namespace WelvoRix
             else
                 direction = 0;
             // Pumps 2 to 8 all take their speed from trkPump1.
-            pumpPWM(sPort, direction, 2, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 2, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPump3_Click(object sender, EventArgs e)
@@ -863,7 +863,7 @@ namespace WelvoRix
                 direction = 1;
             else
                 direction = 0;
-            pumpPWM(sPort, direction, 3, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 3, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPump4_Click(object sender, EventArgs e)
@@ -873,7 +873,7 @@ namespace WelvoRix
                 direction = 1;
             else
                 direction = 0;
-            pumpPWM(sPort, direction, 4, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 4, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPump5_Click(object sender, EventArgs e)
@@ -883,7 +883,7 @@ namespace WelvoRix
                 direction = 1;
             else
                 direction = 0;
-            pumpPWM(sPort, direction, 5, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 5, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPump6_Click(object sender, EventArgs e)
@@ -893,7 +893,7 @@ namespace WelvoRix
                 direction = 1;
             else
                 direction = 0;
-            pumpPWM(sPort, direction, 6, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 6, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPump7_Click(object sender, EventArgs e)
@@ -903,7 +903,7 @@ namespace WelvoRix
                 direction = 1;
             else
                 direction = 0;
-            pumpPWM(sPort, direction, 7, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 7, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPump8_Click(object sender, EventArgs e)
@@ -913,7 +913,7 @@ namespace WelvoRix
                 direction = 1;
             else
                 direction = 0;
-            pumpPWM(sPort, direction, 8, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 8, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void btnPumpAll_Click(object sender, EventArgs e)
@@ -924,12 +924,12 @@ namespace WelvoRix
             else
                 direction = 0;
             // Pump number 0 addresses all pumps at once.
-            pumpPWM(sPort, direction, 0, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
+            PumpPWM(sPort, direction, 0, Convert.ToInt16(txtDuration.Text), trkPump1.Value);
         }
 
         private void stopAllBtn_Click(object sender, EventArgs e)
         {
-            pumpStop(sPort);
+            PumpStop(sPort);
         }
 
         private void trkPump1_Scroll(object sender, EventArgs e)
@@ -946,12 +946,12 @@ namespace WelvoRix
             // returns.
             if(btnRelay1.Text == "OFF")
             {
-                relayCmd(sPort, 1, 65535, 0);
+                RelayCmd(sPort, 1, 65535, 0);
                 btnRelay1.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 1, 0, 0);
+                RelayCmd(sPort, 1, 0, 0);
                 btnRelay1.Text = "OFF";
             }
         }
@@ -960,12 +960,12 @@ namespace WelvoRix
         {
             if (btnRelay2.Text == "OFF")
             {
-                relayCmd(sPort, 2, 65535, 0);
+                RelayCmd(sPort, 2, 65535, 0);
                 btnRelay2.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 2, 0, 0);
+                RelayCmd(sPort, 2, 0, 0);
                 btnRelay2.Text = "OFF";
             }
         }
@@ -974,12 +974,12 @@ namespace WelvoRix
         {
             if (btnRelay3.Text == "OFF")
             {
-                relayCmd(sPort, 3, 65535, 0);
+                RelayCmd(sPort, 3, 65535, 0);
                 btnRelay3.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 3, 0, 0);
+                RelayCmd(sPort, 3, 0, 0);
                 btnRelay3.Text = "OFF";
             }
         }
@@ -988,12 +988,12 @@ namespace WelvoRix
         {
             if (btnRelay4.Text == "OFF")
             {
-                relayCmd(sPort, 4, 65535, 0);
+                RelayCmd(sPort, 4, 65535, 0);
                 btnRelay4.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 4, 0, 0);
+                RelayCmd(sPort, 4, 0, 0);
                 btnRelay4.Text = "OFF";
             }
         }
@@ -1002,12 +1002,12 @@ namespace WelvoRix
         {
             if (btnRelay5.Text == "OFF")
             {
-                relayCmd(sPort, 5, 65535, 0);
+                RelayCmd(sPort, 5, 65535, 0);
                 btnRelay5.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 5, 0, 0);
+                RelayCmd(sPort, 5, 0, 0);
                 btnRelay5.Text = "OFF";
             }
         }
@@ -1016,12 +1016,12 @@ namespace WelvoRix
         {
             if (btnRelay6.Text == "OFF")
             {
-                relayCmd(sPort, 6, 65535, 0);
+                RelayCmd(sPort, 6, 65535, 0);
                 btnRelay6.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 6, 0, 0);
+                RelayCmd(sPort, 6, 0, 0);
                 btnRelay6.Text = "OFF";
             }
         }
@@ -1030,12 +1030,12 @@ namespace WelvoRix
         {
             if (btnRelay7.Text == "OFF")
             {
-                relayCmd(sPort, 7, 65535, 0);
+                RelayCmd(sPort, 7, 65535, 0);
                 btnRelay7.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 7, 0, 0);
+                RelayCmd(sPort, 7, 0, 0);
                 btnRelay7.Text = "OFF";
             }
         }
@@ -1044,12 +1044,12 @@ namespace WelvoRix
         {
             if (btnRelay8.Text == "OFF")
             {
-                relayCmd(sPort, 8, 65535, 0);
+                RelayCmd(sPort, 8, 65535, 0);
                 btnRelay8.Text = "ON";
             }
             else
             {
-                relayCmd(sPort, 8, 0, 0);
+                RelayCmd(sPort, 8, 0, 0);
                 btnRelay8.Text = "OFF";
             }
         }
@@ -1058,7 +1058,7 @@ namespace WelvoRix
         {
             // Relay number 0 addresses every relay, so all eight buttons are set to match without
             // reading the board back.
-            relayCmd(sPort, 0, 65535, 0);
+            RelayCmd(sPort, 0, 65535, 0);
 
             //Update buttons on form
             Button[] buttons = new Button[] { btnRelay1, btnRelay2, btnRelay3, btnRelay4, btnRelay5, btnRelay6, btnRelay7, btnRelay8 };
@@ -1070,7 +1070,7 @@ namespace WelvoRix
 
         private void getRelaySettings_Click(object sender, EventArgs e)
         {
-            relaySettings(sPort);
+            req_relaySettings(sPort);
         }
 
         private void timer2_Tick(object sender, EventArgs e)
@@ -1166,7 +1166,7 @@ namespace WelvoRix
 
         private void btnRelaysOff_Click(object sender, EventArgs e)
         {
-            relayCmd(sPort, 0, 0, 0);
+            RelayCmd(sPort, 0, 0, 0);
 
             //Update buttons on form
             Button[] buttons = new Button[] { btnRelay1, btnRelay2, btnRelay3, btnRelay4, btnRelay5, btnRelay6, btnRelay7, btnRelay8 };
@@ -1193,7 +1193,7 @@ namespace WelvoRix
             {
                 return;
             }
-            relayCmd(sPort, Convert.ToInt32(relayNumTXT.Text), Convert.ToInt32(onTimeTXT.Text), Convert.ToInt32(offTimeTXT.Text));
+            RelayCmd(sPort, Convert.ToInt32(relayNumTXT.Text), Convert.ToInt32(onTimeTXT.Text), Convert.ToInt32(offTimeTXT.Text));
         }
 
         private void funcTimeoutBTN_Click(object sender, EventArgs e)
@@ -1204,7 +1204,7 @@ namespace WelvoRix
             {
                 return;
             }
-            functionTimeout(sPort, Convert.ToInt32(timeoutTXT.Text));
+            demandTime(sPort, Convert.ToInt32(timeoutTXT.Text));
         }
 
         private void revBtn_CheckedChanged(object sender, EventArgs e)
@@ -1220,12 +1220,12 @@ namespace WelvoRix
 
             if (revBtn.Checked)
             {
-                mx1AllInOne(sPort, 0, Convert.ToInt32(MX1revTimeTXT.Text));
+                demandMX1AllInOne(sPort, 0, Convert.ToInt32(MX1revTimeTXT.Text));
             }
             else
             {
                 // Unchecking revBtn with a time entered stops the pumps.
-                pumpStop(sPort);
+                PumpStop(sPort);
             }
         }
 

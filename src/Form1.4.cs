@@ -20,11 +20,11 @@ namespace WelvoRix
             if (fwdBTN.Checked == true)
             {
                 // Convert.ToInt32 throws FormatException on non-numeric text.
-                mx1AllInOne(sPort, 1, Convert.ToInt32(MX1fwdTimeTXT.Text));
+                demandMX1AllInOne(sPort, 1, Convert.ToInt32(MX1fwdTimeTXT.Text));
             }
             else
             {
-                pumpStop(sPort);
+                PumpStop(sPort);
             }
 
         }
@@ -43,7 +43,7 @@ namespace WelvoRix
             }
 
             // Convert.ToInt16 throws on non-numeric text or values outside -32768..32767.
-            mx1SetTravelTime(sPort, Convert.ToInt16(setTravelTXT.Text));
+            demandMX1SetSpeed(sPort, Convert.ToInt16(setTravelTXT.Text));
 
         }
 
@@ -54,7 +54,7 @@ namespace WelvoRix
                 return;
             }
 
-            mx1SetPercent(sPort, Convert.ToInt16(setPercentTXT.Text));
+            demandMX1Percent(sPort, Convert.ToInt16(setPercentTXT.Text));
 
         }
 
@@ -65,19 +65,19 @@ namespace WelvoRix
                 return;
             }
 
-            mx1Move(sPort, Convert.ToInt16(moveMX1TXT.Text));
+            demandMX1Move(sPort, Convert.ToInt16(moveMX1TXT.Text));
 
         }
 
         private void getPosBTN_Click(object sender, EventArgs e)
         {
-            mx1GetPos(sPort);
+            demandMX1Pos(sPort);
 
         }
 
         private void getPumpSettingsBTN_Click(object sender, EventArgs e)
         {
-            pumpSettings(sPort);
+            req_pumpSettings(sPort);
 
         }
 
@@ -88,7 +88,7 @@ namespace WelvoRix
 
         private void lifespanBTN_Click(object sender, EventArgs e)
         {
-            getLifespan(sPort);
+            req_getLifespan(sPort);
            
 
         }
@@ -118,12 +118,12 @@ namespace WelvoRix
 
         private void lifespanDozerBTN_Click(object sender, EventArgs e)
         {
-            getLifespan(sPort);
+            req_getLifespan(sPort);
         }
 
         private void miniMasterBTN_Click(object sender, EventArgs e)
         {
-            setMiniMaster(sPort);
+            miniMasterAction(sPort);
         }
 
         /// <summary>
@@ -266,17 +266,17 @@ namespace WelvoRix
 
         private void button2_Click(object sender, EventArgs e)
         {
-            convertUnit(0);
+            convertTempCommand(0);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            convertUnit(1);
+            convertTempCommand(1);
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            convertUnit(2);
+            convertTempCommand(2);
         }
 
         private void accessoryBrowse_Click(object sender, EventArgs e)
@@ -298,7 +298,7 @@ namespace WelvoRix
         private void accessoryLoad_Click(object sender, EventArgs e)
         {
             Accessory file = new Accessory(accessoryFileTXT.Text);
-            writeSlaveValue(file);
+            writeSlaveCommand(file);
 
         }
 
@@ -309,7 +309,7 @@ namespace WelvoRix
             String[] intervals = new String[] { sampleIntervalTxt.Text, apModeIntervalTxt.Text,
                 concurrentIntervalTxt.Text, lcdIntervalTxt.Text, slaveIntervalTxt.Text, dataIntervalTxt.Text, backlightTimerTxt.Text };
 
-            writeIntervals(intervals);
+            writeIntervalsCommand(intervals);
         }
 
         private void groupBox23_Enter(object sender, EventArgs e)
@@ -340,7 +340,7 @@ namespace WelvoRix
 
         private void btnCal400_Click(object sender, EventArgs e)
         {
-            calCO2(sPort);
+            setCO2zero(sPort);
         }
 
         private void trkPWM_Scroll(object sender, EventArgs e)
@@ -351,12 +351,12 @@ namespace WelvoRix
         private void btnPWM_Click(object sender, EventArgs e)
         {
             // FET numbers are 1-based. With nothing selected, SelectedIndex is -1 and 0 is sent.
-            relayPWM(sPort, cmbFET.SelectedIndex + 1, trkPWM.Value);
+            demandVoltage(sPort, cmbFET.SelectedIndex + 1, trkPWM.Value);
         }
 
         private void btnWipe_Click(object sender, EventArgs e)
         {
-            wipeNVRAM(sPort);
+            WriteMfgMode(sPort);
 
         }
 
@@ -420,7 +420,7 @@ namespace WelvoRix
             // A failed reset is only written to the console. The user sees nothing.
             try
             {
-                commissionBoard(sPort, 0, 0xFF);
+                CommissionBoard(sPort, 0, 0xFF);
             }
             catch (Exception e9)
             {
@@ -437,7 +437,7 @@ namespace WelvoRix
         private void btnSetVoltage_Click(object sender, EventArgs e)
         {
             // The trackbar is in volts and is sent times 1000, so 5 Vdc goes out as 5000.
-            analogVoltage(sPort, cmbVoltageOutput.SelectedIndex, trkVoltage.Value * 1000);
+            demandAnalogVoltage(sPort, cmbVoltageOutput.SelectedIndex, trkVoltage.Value * 1000);
         }
 
         protected override void Dispose(bool disposing)

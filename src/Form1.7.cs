@@ -133,14 +133,6 @@ namespace WelvoRix
         }
 
 
-        // Flush the serial buffer
-        private void FlushTheBuffer()
-        {
-            gNET.FlushInput();
-
-        }
-
-
         private async Task PumpPWM(SerialPort sPort, int direction, int motor, int duration, int pwm)
         {
             string result;

@@ -85,6 +85,14 @@ namespace WelvoRix
         }
 
         /// <summary>
+        /// Blocks the calling thread for the given number of milliseconds.
+        /// </summary>
+        public void wait(int ms)
+        {
+            System.Threading.Thread.Sleep(ms);
+        }
+
+        /// <summary>
         /// Keeps at most the first two characters and left-pads a single character with "0", e.g.
         /// "3" becomes "03". Null is returned as is.
         /// </summary>
