@@ -475,7 +475,7 @@ namespace WelvoRix
                     else if (line.Contains("DO"))
                         type[index] = 4;
                     else
-                        mode[index] = parseByte(line);
+                        type[index] = parseByte(line);
 
                 }
                 if (line.Contains("MODE"))
@@ -663,7 +663,7 @@ namespace WelvoRix
                     else if (line.Contains("DO"))
                         type[index, index2] = 4;
                     else
-                        mode[index, index2] = parseByte(line);
+                        type[index, index2] = parseByte(line);
 
                 }
                 if (line.Contains("MODE"))

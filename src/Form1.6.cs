@@ -162,9 +162,10 @@ namespace WelvoRix
         private async Task syncClockAsync(SerialPort sPort)
         {
             string result = await Task.FromResult<string>(gNET.syncClock(sPort, busNum, devAddress)).ConfigureAwait(false);
-            // These texts must match gNET's messages exactly. Any other text, including a reworded
-            // message, falls to the branch that prints character codes as a date and time.
-            if (result == "Checksum Invalid." || result == "Com Port has timed out. Please check Com Port Settings and try again." || result == "OK")
+            // These texts must match gNET's messages exactly, as sendCommand returns them, each
+            // ending in "\n". Any other text falls to the branch that prints character codes as a
+            // date and time.
+            if (result == "Checksum Invalid.\n" || result == "Com Port has timed out. Please check Com Port Settings and try again.\n" || result == "OK\n")
             {
                 AppendTextBox(result + "\n");
             }

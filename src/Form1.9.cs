@@ -152,11 +152,11 @@ namespace WelvoRix
 
         public void saveLog(string line, string logpath)
         {
-            // These exact, case-sensitive error messages are kept out of the log. Any other
-            // wording is logged.
-            if ((line == "Com Port has timed out. Please check Com Port Settings and try again.") ||
-                (line == "Com Port error. Check Com Port settings and try again.") ||
-                (line == "Checksum Invalid."))
+            // The error texts that readData returns are kept out of the log, exactly and
+            // case-sensitively. Any other wording is logged.
+            if ((line == "Com Port timed out. Please check Com Port settings and try again.") ||
+                (line == "Error.\n") ||
+                (line == "Checksum Invalid.\n"))
             {
                 return;
             }
@@ -384,7 +384,7 @@ namespace WelvoRix
                         }
                     case "PHX+DO":
                         {
-                            temp = temp + "TEMP=," + customToString(msg1, 2, 1) + ",C,PH=," + customToString(msg2, 2, 2) + ",pH,DO=," + customToString(msg2, 2, 1) +
+                            temp = temp + "TEMP=," + customToString(msg1, 2, 1) + ",C,PH=," + customToString(msg2, 2, 2) + ",pH,DO=," + customToString(msg3, 2, 1) +
                                 ",mg/L\n";
                             break;
                         }
