@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
-# Starts the program with its stand-ins: builds, makes the link (a socat pty pair per bus, the COM
-# links and the LD_PRELOAD library), starts the board stand-in with a board of each kind the tabs
-# need, and runs WelvoRix.exe under Mono in the folder that holds the COM links, on $DISPLAY.
+# Starts the program with its stand-ins: builds (which makes the link's LD_PRELOAD library), makes
+# the link (a socat pty pair and the COM links), starts the board stand-in with a board of each
+# kind the tabs need, and runs WelvoRix.exe under Mono in the folder that holds the COM links, on
+# $DISPLAY.
 # The stand-ins stop when the window closes.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
@@ -11,7 +12,6 @@ com=${COM_PORT:-COM3}
 dotnet build "$root/WelvoRix.sln" -nologo -v q
 out=$root/src/bin/Debug/net48
 mkdir -p "$run"
-gcc -shared -fPIC -O2 -o "$run/ptyuart.so" "$root/stubs/link/ptyuart.c" -ldl
 
 pids=()
 cleanup() {
@@ -25,7 +25,7 @@ pids+=($!)
 for i in $(seq 50); do [ -e "$run/$com" ] && [ -e "$run/board-$com" ] && break; sleep 0.1; done
 ln -sf "$com" "$run/\\\\.\\$com"
 
-export PNP_DEVICES_DIR=$run/pnp LD_PRELOAD=$run/ptyuart.so MONO_IOMAP=all
+export PNP_DEVICES_DIR=$run/pnp LD_PRELOAD=$root/stubs/link/ptyuart.so MONO_IOMAP=all
 mono "$root/stubs/Board/bin/Debug/net48/Board.exe" --port "$run/board-$com" --com "$com" \
     SXH:0:1 RD8:0:2 AD6:0:3 MX1:0:4 SXC:0:5 &
 pids+=($!)
