@@ -111,7 +111,7 @@ public sealed class Window : IDisposable
         Dialogs.Watch();
         Dialogs.Shown.Clear();
         Form = new Form1();
-        IntPtr handle = Form.Handle;
+        Form.Show();
     }
 
     public T Control<T>(string name)
