@@ -56,8 +56,8 @@ namespace BoardStandIn
             }
         }
 
-        // Calibration per sensor (1..5): offset added, gain, analog offset; CO2 zero.
-        public double[] Offset = new double[6], Gain = { 1, 1, 1, 1, 1, 1 }, Analog = new double[6];
+        // Calibration per sensor (1..6): offset added, gain, analog offset; CO2 zero.
+        public double[] Offset = new double[7], Gain = { 1, 1, 1, 1, 1, 1, 1 }, Analog = new double[7];
         public double Co2Zero;
         public bool Fahrenheit, Ppm, Kmh;
         public byte[] Intervals = DefaultIntervals();
@@ -319,7 +319,7 @@ namespace BoardStandIn
 
         void ClearCalibration()
         {
-            Offset = new double[6]; Gain = new double[] { 1, 1, 1, 1, 1, 1 }; Analog = new double[6]; Co2Zero = 0;
+            Offset = new double[7]; Gain = new double[] { 1, 1, 1, 1, 1, 1, 1 }; Analog = new double[7]; Co2Zero = 0;
         }
 
         static bool AccessoryFits(byte[] a)

@@ -150,8 +150,16 @@ namespace BoardStandIn
             }
             byte[] args = frame.GetRange(5, frame.Count - 7).ToArray();
             byte[] reply = null;
-            foreach (Board board in targets)
-                reply = board.Handle(cmd, args, busNum);
+            try
+            {
+                foreach (Board board in targets)
+                    reply = board.Handle(cmd, args, busNum);
+            }
+            catch (Exception e)
+            {
+                log.WriteLine("{0}: {1}", targets[0].Model, e);
+                return;
+            }
             if (reply != null && cmd != 186)
                 Send(reply);
         }
