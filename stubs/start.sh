@@ -16,14 +16,16 @@ mkdir -p "$run"
 pids=()
 cleanup() {
     kill "${pids[@]}" 2>/dev/null || true
-    rm -f "$run/$com" "$run/\\\\.\\$com" "$run/board-$com" "$run/pnp/$com.txt"
+    rm -f "$run/$com" "$run/\\.$com" "$run/board-$com" "$run/pnp/$com.txt"
 }
 trap cleanup EXIT
 
 socat pty,raw,echo=0,link="$run/$com" pty,raw,echo=0,link="$run/board-$com" &
 pids+=($!)
 for i in $(seq 50); do [ -e "$run/$com" ] && [ -e "$run/board-$com" ] && break; sleep 0.1; done
-ln -sf "$com" "$run/\\\\.\\$com"
+# The program hands lpc21isp \\.\COMn; Mono splits the arguments as a shell does, so lpc21isp
+# opens \.COMn.
+ln -sf "$com" "$run/\\.$com"
 
 export PNP_DEVICES_DIR=$run/pnp LD_PRELOAD=$root/stubs/link/ptyuart.so MONO_IOMAP=all
 mono "$root/stubs/Board/bin/Debug/net48/Board.exe" --port "$run/board-$com" --com "$com" \

@@ -141,13 +141,18 @@ namespace BoardStandIn
             }
         }
 
+        /// <summary>A sensor's value now as it measures it: its base, drifting slowly by 0.2%.</summary>
+        double Raw(int index)
+        {
+            double t = (DateTime.Now - DateTime.Today).TotalSeconds;
+            return SensorsOf(Model)[index].Base * (1 + 0.002 * Math.Sin(t / 60.0 + index));
+        }
+
         /// <summary>A sensor's value now, calibrated and in the chosen units.</summary>
         public double Reading(int index)
         {
             Sensor s = SensorsOf(Model)[index];
-            double t = (DateTime.Now - DateTime.Today).TotalSeconds;
-            double raw = s.Base * (1 + 0.002 * Math.Sin(t / 60.0 + index));
-            double v = (raw + Offset[index + 1]) * Gain[index + 1] + Analog[index + 1];
+            double v = (Raw(index) + Offset[index + 1]) * Gain[index + 1] + Analog[index + 1];
             if (s == Co2) v += Co2Zero;
             if (s == Temp && Fahrenheit) v = v * 9 / 5 + 32;
             if (s == Ec && Ppm) v *= 0.5;
@@ -282,7 +287,7 @@ namespace BoardStandIn
                     if (sensor < 1 || sensor > sensors.Length)
                         return Text(bus, "NO SENSOR " + sensor);
                     double scale = sensors[sensor - 1].Hundredths ? 100.0 : 1.0;
-                    double raw = sensors[sensor - 1].Base;
+                    double raw = Raw(sensor - 1);
                     if (a[3] == 1) Offset[sensor] = value / scale - raw;
                     else if (a[3] == 2) Gain[sensor] = (value / scale) / (raw + Offset[sensor]);
                     else if (a[3] == 3) Analog[sensor] = value / scale;
@@ -291,7 +296,8 @@ namespace BoardStandIn
                 case 212:
                     if (!SensorsOf(Model).Contains(Co2))
                         return Text(bus, "NO CO2 SENSOR");
-                    Co2Zero = 400 - Co2.Base;
+                    int co2 = Array.IndexOf(SensorsOf(Model), Co2);
+                    Co2Zero = 400 - (Raw(co2) + Offset[co2 + 1]) * Gain[co2 + 1] - Analog[co2 + 1];
                     return Ack;
                 case 200:
                     if (a[0] == 0) Fahrenheit = !Fahrenheit;

@@ -36,10 +36,13 @@ namespace BoardStandIn
             this.log = log;
         }
 
-        /// <summary>Serves requests from the stream until it ends.</summary>
-        public void Serve(Stream stream)
+        /// <summary>
+        /// Serves requests from the link until it ends. It is read and written through two
+        /// streams, since one FileStream's buffer is not shared safely by a reader and a writer.
+        /// </summary>
+        public void Serve(Stream stream, Stream output)
         {
-            link = stream;
+            link = output;
             var reader = new Thread(() =>
             {
                 var buf = new byte[4096];

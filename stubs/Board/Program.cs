@@ -39,8 +39,9 @@ namespace BoardStandIn
             Console.CancelKeyPress += (s, e) => Unregister(registration);
 
             var bus = new Bus(boards, Console.Error);
-            using (var stream = new FileStream(port, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
-                bus.Serve(stream);
+            using (var input = new FileStream(port, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            using (var output = new FileStream(port, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                bus.Serve(input, output);
             Unregister(registration);
             return 0;
         }

@@ -38,16 +38,16 @@ public class ConnectionTests
         {
             // Another vendor's adapter matches the query's LIKE (case aside) but not the FTDI id;
             // an entity not named as a USB serial port is left out by the LIKE itself.
-            link.Register("COM31", @"USB\VID_067B+PID_2303", "usb serial port (COM31)");
-            link.Register("COM32", @"FTDIBUS\VID_0403+PID_6015", "Communications Port (COM32)");
-            link.Register("COM33", @"FTDIBUS\VID_0403+PID_6015", "USB Serial Port (COM33)");
+            link.Register("COM97", @"USB\VID_067B+PID_2303", "usb serial port (COM97)");
+            link.Register("COM98", @"FTDIBUS\VID_0403+PID_6015", "Communications Port (COM98)");
+            link.Register("COM99", @"FTDIBUS\VID_0403+PID_6015", "USB Serial Port (COM99)");
             w.Click("btnRefresh_Click");
             var ports = w.Control<ComboBox>("cbSerialPort");
-            Assert.Equal(new[] { link.Com, "COM33" }, ports.Items.Cast<string>().OrderBy(p => p));
+            Assert.Equal(new[] { link.Com, "COM99" }, ports.Items.Cast<string>().OrderBy(p => p));
             Assert.True(ports.Enabled);
 
             w.Control<CheckBox>("chkShowAll").Checked = true;
-            Assert.Equal(new[] { link.Com, "COM31", "COM33" }, ports.Items.Cast<string>().OrderBy(p => p));
+            Assert.Equal(new[] { link.Com, "COM97", "COM99" }, ports.Items.Cast<string>().OrderBy(p => p));
             Assert.True(w.Control<Panel>("pnlParameters").Visible);
         }
     }

@@ -14,7 +14,7 @@ using Xunit;
 
 /// <summary>
 /// One bus on a socat pty pair, as the start script makes it: the program's end is reached as
-/// COM&lt;n&gt; (and \\.\COM&lt;n&gt;) in the current folder, and the board stand-in serves the
+/// COM&lt;n&gt; (and, by lpc21isp, \.COM&lt;n&gt;) in the current folder, and the board stand-in serves the
 /// other end in this process, so that tests can read its state. With no boards, the other end is
 /// left to the test (Peer).
 /// </summary>
@@ -22,9 +22,9 @@ public sealed class Link : IDisposable
 {
     public readonly string Dir, Com, PnpDir;
     public readonly Bus Bus;
-    public FileStream Peer;
+    public FileStream Peer, PeerOut;
     readonly Process socat;
-    static int next = 20;
+    static int next = 20; // COM20 on; COM9x are left to the tests' own adapters
 
     public Link(params string[] boards)
     {
@@ -35,14 +35,15 @@ public sealed class Link : IDisposable
         socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Dir + "/" + Com + " pty,raw,echo=0,link=" + Dir + "/board") { UseShellExecute = false });
         for (int i = 0; i < 100 && !(File.Exists(Dir + "/" + Com) && File.Exists(Dir + "/board")); i++)
             Thread.Sleep(50);
-        Shell("ln -s " + Com + " '" + Dir + "/\\\\.\\" + Com + "'");
+        Shell("ln -s " + Com + " '" + Dir + "/\\." + Com + "'");
         Use();
         Register(Com, @"FTDIBUS\VID_0403+PID_6015");
-        Peer = new FileStream(Dir + "/board", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+        Peer = new FileStream(Dir + "/board", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+        PeerOut = new FileStream(Dir + "/board", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
         if (boards.Length > 0)
         {
             Bus = new Bus(boards.Select(Board.Parse).ToList(), TextWriter.Null);
-            var serve = new Thread(() => Bus.Serve(Peer)) { IsBackground = true };
+            var serve = new Thread(() => Bus.Serve(Peer, PeerOut)) { IsBackground = true };
             serve.Start();
         }
     }
@@ -73,6 +74,7 @@ public sealed class Link : IDisposable
     {
         try { socat.Kill(); } catch (InvalidOperationException) { }
         Peer.Dispose();
+        PeerOut.Dispose();
         Directory.Delete(Dir, true);
     }
 }

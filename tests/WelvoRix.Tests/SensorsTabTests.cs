@@ -207,7 +207,7 @@ public class SensorsTabTests
             Assert.Equal(new byte[] { 2, 3, 4, 5, 6, 7, 8 }, link[1].Intervals);
 
             Assert.Equal("OK\n", w.Click("btnCal400_Click"));
-            Assert.Contains("CO2=400_PPM", w.Click("btnReadSensors_Click"));
+            Assert.Matches("CO2=(399|400|401)_PPM", w.Click("btnReadSensors_Click"));
         }
     }
 }
