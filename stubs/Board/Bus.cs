@@ -190,8 +190,8 @@ namespace BoardStandIn
                     if ((i + 1) % 255 == 0 || i + 1 == data.Length)
                         Send(0x06);
                 }
-                Send(0x06);
                 Lcd[k] = data;
+                Send(0x06);
                 log.WriteLine("LCD loader: array {0}, {1} bytes", k + 1, data.Length);
             }
         }
@@ -245,9 +245,15 @@ namespace BoardStandIn
                     case "K": Send("0\r\n4\r\n1\r\n"); break;
                     case "J": Send("0\r\n637615927\r\n"); break;
                     case "E":
+                    {
+                        // LPC17xx sectors: 0-15 of 4 KiB, then 16-29 of 32 KiB.
+                        Func<int, int> start = x => x < 16 ? x * 4096 : 65536 + (x - 16) * 32768;
+                        int from = start(int.Parse(p[1])), to = start(int.Parse(p[2]) + 1);
+                        for (int i = from; i < to && i < Flash.Length; i++)
+                            Flash[i] = 0xFF;
                         Send("0\r\n");
-                        Array.Copy(Enumerable.Repeat((byte)0xFF, Flash.Length).ToArray(), Flash, Flash.Length);
                         break;
+                    }
                     case "W":
                         Send("0\r\n");
                         if (!IspWrite(uint.Parse(p[1]), int.Parse(p[2])))
