@@ -118,7 +118,7 @@ public sealed class Window : IDisposable
 
     public T Control<T>(string name)
     {
-        return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        return (T)Field(name);
     }
 
     public object Field(string name)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WelvoRix;
 using Xunit;
@@ -43,17 +44,17 @@ public class UploadAndLcdTests
         {
             lcd.Show();
             var font = new WelvoRix.Font();
-            var port = (ComboBox)typeof(LCDManager).GetField("comPortDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lcd);
-            var output = (RichTextBox)typeof(LCDManager).GetField("outputRTB", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lcd);
-            var purge = (CheckBox)typeof(LCDManager).GetField("chkPurge", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lcd);
-            Action download = () => typeof(LCDManager).GetMethod("downloadBtn_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lcd, new object[] { lcd, EventArgs.Empty });
-            port.Text = link.Com;
+            const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+            Func<string, object> field = name => typeof(LCDManager).GetField(name, own).GetValue(lcd);
+            var output = (RichTextBox)field("outputRTB");
+            Action download = () => typeof(LCDManager).GetMethod("downloadBtn_Click", own).Invoke(lcd, new object[] { lcd, EventArgs.Empty });
+            ((ComboBox)field("comPortDropDown")).Text = link.Com;
 
             download();
             Assert.Equal("Starting Download\nFont1 Done\nFont2 Done\nFont3 Done\nStart Screen Done\nDownload Complete\n", output.Text);
             Assert.Equal(new[] { font.font1, font.font2, font.font3, font.start_screen }, link.Bus.Lcd);
 
-            purge.Checked = true;
+            ((CheckBox)field("chkPurge")).Checked = true;
             link.Bus.Lcd[3] = new byte[] { 1 };
             download();
             Assert.StartsWith("Erasing Font Data. Please Wait.\n" + new string('.', 20) + "\nDone\nStarting Download\n", output.Text);
