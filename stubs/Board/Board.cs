@@ -219,12 +219,10 @@ namespace BoardStandIn
         {
             var frame = new List<byte> { 0xFF, 0xAA, bus, second };
             frame.AddRange(body);
-            frame.Add(Bus_CheckSum(frame));
+            frame.Add(BoardStandIn.Bus.CheckSum(frame, 3, frame.Count));
             frame.Add(0x0A);
             return frame.ToArray();
         }
-
-        static byte Bus_CheckSum(List<byte> frame) { return BoardStandIn.Bus.CheckSum(frame, 3, frame.Count); }
 
         byte[] Text(byte bus, string text)
         {
@@ -268,11 +266,8 @@ namespace BoardStandIn
                 case 209:
                 {
                     byte[] payload = Log.SelectMany(r => r).ToArray();
-                    var frame = new List<byte> { 0xFF, 0xAA, bus, Address, (byte)(payload.Length >> 24), (byte)(payload.Length >> 16), (byte)(payload.Length >> 8), (byte)payload.Length };
-                    frame.AddRange(payload);
-                    frame.Add(BoardStandIn.Bus.CheckSum(frame, 3, frame.Count));
-                    frame.Add(0x0A);
-                    return frame.ToArray();
+                    int n = payload.Length;
+                    return Frame(bus, Address, new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(payload));
                 }
                 case 199: Log.Clear(); lastRecord = DateTime.Now; return Ack;
                 case 197: ClearCalibration(); return Ack;
