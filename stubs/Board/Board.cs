@@ -57,7 +57,7 @@ namespace BoardStandIn
         }
 
         // Calibration per sensor (1..6): offset added, gain, analog offset; CO2 zero.
-        public double[] Offset = new double[7], Gain = { 1, 1, 1, 1, 1, 1, 1 }, Analog = new double[7];
+        public double[] Offset, Gain, Analog;
         public double Co2Zero;
         public bool Fahrenheit, Ppm, Kmh;
         public byte[] Intervals = DefaultIntervals();
@@ -79,6 +79,11 @@ namespace BoardStandIn
         DateTime mx1Since = DateTime.Now, mx1Until = DateTime.MaxValue;
 
         static byte[] DefaultIntervals() { return new byte[] { 1, 5, 5, 1, 5, 10, 30 }; }
+
+        public Board()
+        {
+            ClearCalibration();
+        }
 
         public static Board Parse(string spec)
         {
