@@ -14,7 +14,7 @@ namespace WelvoRix
     {
         /// <summary>
         /// Consecutive timeouts, shared by readData (limit 3) and readRawData (limit 2). It is
-        /// reset to 0 only when a limit is reached.
+        /// reset to 0 when a limit is reached or a reply arrives.
         /// </summary>
         protected int timeoutCount;
 
@@ -136,6 +136,7 @@ namespace WelvoRix
                 }
 
                 sPort.Close();
+                timeoutCount = 0;
                 // The caller's packet is replaced by the reply. A timeout can only occur before
                 // this point, so a retry resends the original request.
                 packet.Clear();
@@ -223,7 +224,7 @@ namespace WelvoRix
 
                     if (bList[2] == 0xAA)
                     {
-                        receive = new char[4];
+                        receive = new char[3];
                         receive[0] = 'O';
                         receive[1] = 'K';
                         receive[2] = '\n';
@@ -317,7 +318,7 @@ namespace WelvoRix
                             }
                             else
                             {
-                                receive = ("Relay 1: " + settings[1] + "\nRelay 2: " + settings[2] + "\nRelay 3: " + settings[3] + "\nRelay 4: " + settings[4] + "\nRelay 5: " + settings[5] + "\nRelay 6: " + settings[6] + "\nRelay 7: " + settings[7] + "\nRelay 8: " + settings[8] + "\n").ToCharArray();
+                                receive = String.Concat(settings.Skip(1).Select((s, i) => "Relay " + (i + 1) + ": " + s + "\n")).ToCharArray();
                             }
                         }
                         else if (bList[2] == 88)
@@ -348,7 +349,7 @@ namespace WelvoRix
                             }
                             else
                             {
-                                receive = ("Motor 1: " + motors[0] + "\nMotor 2: " + motors[1] + "\nMotor 3: " + motors[2] + "\nMotor 4: " + motors[3] + "\nMotor 5: " + motors[4] + "\nMotor 6: " + motors[5]).ToCharArray();
+                                receive = String.Join("\n", motors.Select((m, i) => "Motor " + (i + 1) + ": " + m)).ToCharArray();
                             }
                         }
                         else
@@ -416,6 +417,7 @@ namespace WelvoRix
             }
             catch (Exception e)
             {
+                out_cma = "Error.\n";
                 Console.WriteLine(e.ToString());
                 sPort.Close();
             }
@@ -471,7 +473,7 @@ namespace WelvoRix
                     csum[i] = (byte)sPort.ReadByte();
                 }
 
-                sPort.Close();
+                timeoutCount = 0;
                 packet.Clear();
                 for (int i = 0; i < 8; i++)
                 {
@@ -491,6 +493,7 @@ namespace WelvoRix
                     out_cma = null;
                     sPort.DiscardInBuffer();
                 }
+                sPort.Close();
             }
             catch (TimeoutException e)
             {

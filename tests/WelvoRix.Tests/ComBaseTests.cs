@@ -74,8 +74,9 @@ public class ComBaseTests : IDisposable
         Assert.Equal("OK\n", Exchange(() => gNET.calCO2(port, 0, 1), new byte[] { 0xAA }));
         Assert.Equal("Checksum Invalid.\n", Exchange(() => gNET.calCO2(port, 0, 1), new byte[] { 0x55 }));
         Assert.Equal("7", Exchange(() => gNET.calCO2(port, 0, 1), new byte[] { 0x07 }));
+        Assert.Equal("Error.\n", gNET.calCO2(new SerialPort("COM77"), 0, 1));
         Assert.Equal("hi", Exchange(() => gNET.syncClock(port, 0, 1), Frame(0xFF, 0xAA, 0, 1, 2, (byte)'h', (byte)'i')));
-        Assert.StartsWith("OK\n", Exchange(() => gNET.pumpStop(port, 0, 1), Frame(0xFF, 0xAA, 0, 0xAA)));
+        Assert.Equal("OK\n", Exchange(() => gNET.pumpStop(port, 0, 1), Frame(0xFF, 0xAA, 0, 0xAA)));
         Assert.Equal("OK\n", Exchange(() => gNET.pumpStop(port, 0, 1), Frame(0xFF, 0xAA, 0, 0x2D, 0xAA, 0)));
         Assert.Equal("Command Claimed. Error occured. Could not process command.\n", Exchange(() => gNET.pumpStop(port, 0, 1), Frame(0xFF, 0xAA, 0, 0x2D, 0xAC)));
     }
@@ -90,10 +91,14 @@ public class ComBaseTests : IDisposable
         Assert.Equal("R1: ON  ", tagged(new byte[] { 0x19, 1, 0x01 }));
         Assert.Equal("Relay 1: 70000\n", tagged(new byte[] { 0x57 }.Concat(counters(new[] { 9, 70000 })).ToArray()));
         Assert.Equal("Relay 1: 1\nRelay 2: 2\nRelay 3: 3\nRelay 4: 4\n", tagged(new byte[] { 0x57 }.Concat(counters(new[] { 0, 1, 2, 3, 4 })).ToArray()));
+        Assert.Equal("Relay 1: 1\nRelay 2: 2\nRelay 3: 3\n", tagged(new byte[] { 0x57 }.Concat(counters(new[] { 0, 1, 2, 3 })).ToArray()));
+        Assert.Equal("Relay 1: 1\nRelay 2: 2\nRelay 3: 3\nRelay 4: 4\nRelay 5: 5\nRelay 6: 6\nRelay 7: 7\nRelay 8: 8\n", tagged(new byte[] { 0x57 }.Concat(counters(new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8 })).ToArray()));
         Assert.Equal("Motor: 5\n", tagged(new byte[] { 0x58 }.Concat(counters(new[] { 5 })).ToArray()));
         Assert.Equal("Motor 1: 5\nMotor 2: 6", tagged(new byte[] { 0x58 }.Concat(counters(new[] { 5, 6 })).ToArray()));
         Assert.Equal("Motor 1: 1\nMotor 2: 2\nMotor 3: 3\nMotor 4: 4", tagged(new byte[] { 0x58 }.Concat(counters(new[] { 1, 2, 3, 4 })).ToArray()));
         Assert.Equal("Motor 1: 1\nMotor 2: 2\nMotor 3: 3\nMotor 4: 4\nMotor 5: 5", tagged(new byte[] { 0x58 }.Concat(counters(new[] { 1, 2, 3, 4, 5 })).ToArray()));
+        Assert.Equal("Motor 1: 1\nMotor 2: 2\nMotor 3: 3", tagged(new byte[] { 0x58 }.Concat(counters(new[] { 1, 2, 3 })).ToArray()));
+        Assert.Equal("Motor 1: 1\nMotor 2: 2\nMotor 3: 3\nMotor 4: 4\nMotor 5: 5\nMotor 6: 6", tagged(new byte[] { 0x58 }.Concat(counters(new[] { 1, 2, 3, 4, 5, 6 })).ToArray()));
         Assert.Equal("M1: 10% M2: 20% M3: 30% M4: 40% M5: 50%", tagged(new byte[] { 0x6A, 5, 10, 20, 30, 40, 50 }));
         Assert.Equal("M1: 10% M2: 20% M3: 30% M4: 40%", tagged(new byte[] { 0x6A, 4, 10, 20, 30, 40 }));
         Assert.Equal("M1: 10% M2: 20%", tagged(new byte[] { 0x6A, 2, 10, 20 }));
@@ -124,5 +129,9 @@ public class ComBaseTests : IDisposable
         Assert.Equal("No bytes were received.\n", Exchange(() => gNET.readLog(port, 0, 1, "SXH"), null, null));
         Assert.Equal(5, requests.Count);
         Assert.Equal("OK\n", Exchange(() => gNET.calCO2(port, 0, 1), new byte[] { 0xAA }));
+
+        // Two timeouts, then a reply: the next log download still asks the board.
+        Assert.Equal("ABC", Exchange(() => gNET.readSensors(port, 0, 1), null, null, Frame(0xFF, 0xAA, 0, 1, 3, (byte)'A', (byte)'B', (byte)'C')));
+        Assert.Equal("Number of Bytes received: 0\n", Exchange(() => gNET.readLog(port, 0, 1, "SXH"), Frame(0xFF, 0xAA, 0, 1, 0, 0, 0, 0)));
     }
 }
