@@ -8,7 +8,7 @@ namespace WelvoRix
 {
     class Relay
     {
-        const int NUMRELAYS = 9;
+        const int NUMRELAYS = 10;
 
         private ushort[] dayPoint = new ushort[NUMRELAYS];
         private ushort[] nightPoint = new ushort[NUMRELAYS];
@@ -66,7 +66,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToByte(parse[1]);
         }
@@ -76,7 +76,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToUInt16(parse[1]);
         }
@@ -86,7 +86,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToInt32(parse[1]);
         }
@@ -100,15 +100,15 @@ namespace WelvoRix
             string[] parse;
 
             parse = line.Split(':');
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return;
             t[idx, 2] = Convert.ToByte(parse[1]);
 
-            if (parse.Length < 2)
+            if (parse.Length < 3)
                 return;
             t[idx, 3] = Convert.ToByte(parse[2]);
 
-            if (parse.Length < 3)
+            if (parse.Length < 4)
                 return;
             t[idx, 4] = Convert.ToByte(parse[3]);
 
@@ -117,7 +117,10 @@ namespace WelvoRix
         public void read(string line)
         {
             // The index is the single character after '[', so only slots 0–9 can be addressed.
-            // Lines for a slot at or beyond the header's relay count are ignored.
+            // Lines for a slot at or beyond the header's relay count, and lines with no '[', are
+            // ignored.
+            if (line.IndexOf('[') == -1)
+                return;
             UInt16 index = Convert.ToUInt16(Convert.ToString(line[line.IndexOf('[') + 1]));
             
             if (index >= numRelays)
@@ -250,7 +253,7 @@ namespace WelvoRix
             parse = line.Split(':');
 
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToByte(parse[1]);
         }
@@ -260,7 +263,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             // The value is read as unsigned and then reinterpreted, so file values 0–65535 are
             // accepted and keep their bit pattern. For example, 65535 is stored as -1 and still
@@ -273,7 +276,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToInt32(parse[1]);
         }
@@ -283,15 +286,15 @@ namespace WelvoRix
             string[] parse;
 
             parse = line.Split(':');
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return;
             time[idx, 2] = Convert.ToByte(parse[1]);
 
-            if (parse.Length < 2)
+            if (parse.Length < 3)
                 return;
             time[idx, 3] = Convert.ToByte(parse[2]);
 
-            if (parse.Length < 3)
+            if (parse.Length < 4)
                 return;
             time[idx, 4] = Convert.ToByte(parse[3]);
         }
@@ -401,7 +404,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToByte(parse[1]);
         }
@@ -411,7 +414,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return (short)Convert.ToUInt16(parse[1]);
         }
@@ -566,7 +569,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return Convert.ToByte(parse[1]);
         }
@@ -576,7 +579,7 @@ namespace WelvoRix
             string[] parse;
             parse = line.Split(':');
 
-            if (parse.Length < 1)
+            if (parse.Length < 2)
                 return 0;
             return (short)Convert.ToUInt16(parse[1]);
         }
@@ -729,9 +732,10 @@ namespace WelvoRix
 
         public Accessory(string url)
         {
+            System.IO.StreamReader file = null;
             try
             {
-                System.IO.StreamReader file = new System.IO.StreamReader(url);
+                file = new System.IO.StreamReader(url);
                 string line;
                 // The first line is the header naming the device type. It decides which reader
                 // receives every following line.
@@ -761,7 +765,9 @@ namespace WelvoRix
                     if (true == line.Contains("GDX") || line.Contains("GXH"))
                     {
                         doserFlag = true;
-                        int start = line.IndexOf('X') + 1;
+                        // The pump count is the first digit after the X, so GDX4 and GXH4 both
+                        // give 4 pumps.
+                        int start = line.IndexOfAny("0123456789".ToCharArray(), line.IndexOf('X'));
                         doser.numPumps = Convert.ToInt32(Convert.ToString(line[start]));
                     }
                 }
@@ -792,6 +798,13 @@ namespace WelvoRix
             catch (Exception e)
             {
                 Console.Write(e);
+                // A file that is read only in part sends nothing, rather than partial settings.
+                relayFlag = mx1Flag = miniDoserFlag = doserFlag = false;
+            }
+            finally
+            {
+                if (file != null)
+                    file.Close();
             }
         }
 
@@ -801,8 +814,8 @@ namespace WelvoRix
             char[] ret = new char[0];
 
             // Each later block overwrites the earlier one, so if several flags are set, the mini
-            // doser's message is returned. With no recognised header, the result is an empty
-            // array.
+            // doser's message is returned. With no recognised header, or a file that could not be
+            // read, the result is an empty array.
             if (relayFlag)
             {
                 ret = relay.toCharArr();

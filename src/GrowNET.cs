@@ -486,6 +486,13 @@ namespace WelvoRix
             // A null slave throws NullReferenceException before anything is sent.
             char[] message = slave.toCharArr();
 
+            // A file that could not be read, or names no known board, leaves nothing to send.
+            if (message.Length == 0)
+            {
+                MessageBox.Show("The accessory file could not be read.\n", "File Error", MessageBoxButtons.OK);
+                return "";
+            }
+
             return sendCommand(3000, comPort, createPacket(busNum, address, 211, message));
         }
 

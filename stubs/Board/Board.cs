@@ -335,7 +335,7 @@ namespace BoardStandIn
             int n = a[1];
             switch (a[0])
             {
-                case 0: return n >= 1 && n <= 9 && a.Length == 2 + 22 * n;
+                case 0: return n >= 1 && n <= 10 && a.Length == 2 + 22 * n;
                 case 1: return a.Length == 60;
                 case 2: return n >= 1 && n <= 6 && a.Length == 2 + (7 * n + 16) * 14;
                 case 3: return n >= 1 && n <= 6 && a.Length == 2 + 7 * n + 16;

@@ -29,17 +29,25 @@ public class AccessoryTests
         Assert.Equal(new byte[] { 0, 45 }, a.Skip(r2 + 6).Take(2));
         Assert.Equal(7, a[r2 + 11]);
         Assert.Equal(2, a[r3 + 10]);
+
+        // Blank, indented comment and unbracketed lines are passed over; short time lines fill
+        // what they give; MCX9 has ten relays.
+        a = Parse("MCX9\n\n[1]24OFFTIME:7:15\n   // note\nNAME:HOUSE\n[9]DAYSETPOINT:12\n");
+        Assert.Equal(2 + 10 * 22, a.Length);
+        Assert.Equal(new byte[] { 0, 0, 7, 15, 0 }, a.Skip(r1 + 17).Take(5));
+        Assert.Equal(new byte[] { 0, 12 }, a.Skip(2 + 9 * 22).Take(2));
     }
 
     [Fact]
     public void Mx1FileFillsItsFixedSixtyBytes()
     {
-        byte[] a = Parse("MX1\nMAXSPEED:80\n[1]DAY:1000\n[0]POSITION:70000\nTRAVEL:120\nANGLEA:65535\nRAINMAX:40\nMAXPOSITION:90\nCLOSE:7:45:0\nCURRENT:5\n");
+        byte[] a = Parse("MX1\nMAXSPEED:80\nOPEN:6\n[1]DAY:1000\n[0]POSITION:70000\nTRAVEL:120\nANGLEA:65535\nRAINMAX:40\nMAXPOSITION:90\nCLOSE:7:45:0\nCURRENT:5\n");
         Assert.Equal(60, a.Length);
         Assert.Equal(1, a[0]);
         Assert.Equal(80, a[1]);
         Assert.Equal(new byte[] { 0, 0, 0x03, 0xE8 }, a.Skip(2 + 21).Take(4));
         Assert.Equal(new byte[] { 0, 0x01, 0x11, 0x70 }, a.Skip(2 + 12).Take(4));
+        Assert.Equal(new byte[] { 0, 0, 6, 0, 0 }, a.Skip(2 + 16).Take(5));
         Assert.Equal(new byte[] { 0, 0, 7, 45, 0 }, a.Skip(2 + 21 + 16).Take(5));
         Assert.Equal(new byte[] { 90, 40, 0xFF, 0xFF }, a.Skip(44).Take(4));
         Assert.Equal(new byte[] { 0, 120 }, a.Skip(50).Take(2));
@@ -66,6 +74,8 @@ public class AccessoryTests
         Assert.Equal(0, doser[2 + block + 8]);
         Assert.Equal(new byte[] { 0, 40 }, doser.Skip(2 + 2 * block + 3).Take(2));
         Assert.Equal(new byte[] { 0x04, 0xB0 }, doser.Skip(2 + 13 * block + 14).Take(2));
+
+        Assert.Equal(new byte[] { 2, 4 }, Parse("GXH4\n[1]DOSE:40\n").Take(2));
     }
 
     [Fact]
@@ -73,5 +83,6 @@ public class AccessoryTests
     {
         Assert.Empty(Parse("RELAYS\n[1]DAYSETPOINT:300\n"));
         Assert.Empty(new Accessory(Path.Combine(Path.GetTempPath(), "missing.config")).toCharArr());
+        Assert.Empty(Parse("MCX3\n[1]DAYSETPOINT:300\n[2]DAYSETPOINT:warm\n"));
     }
 }

@@ -155,9 +155,16 @@ public class SensorsTabTests
                 Assert.Equal(f.code, link[1].AccessorySettings[0]);
                 Assert.Equal(f.length, link[1].AccessorySettings.Length);
             }
-            File.WriteAllText(Path.Combine(link.Dir, "other.config"), "XYZ\n");
-            w.Type("accessoryFileTXT", Path.Combine(link.Dir, "other.config"));
-            Assert.Equal("ACCESSORY SETTINGS REFUSED\n", w.Click("accessoryLoad_Click"));
+            // A file that fails part way, or names no known board, sends nothing and says so.
+            foreach (string text in new[] { "MCX3\n[1]DAYSETPOINT:300\n[2]DAYSETPOINT:warm\n", "XYZ\n" })
+            {
+                Dialogs.Shown.Clear();
+                File.WriteAllText(Path.Combine(link.Dir, "other.config"), text);
+                w.Type("accessoryFileTXT", Path.Combine(link.Dir, "other.config"));
+                Assert.Equal("\n", w.Click("accessoryLoad_Click"));
+                Assert.Equal(3, link[1].AccessorySettings[0]);
+                Assert.Contains(Dialogs.Shown, d => d.Contains("The accessory file could not be read."));
+            }
         }
     }
 
