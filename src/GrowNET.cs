@@ -19,15 +19,16 @@ namespace WelvoRix
             
             // Only heartBeat targets a fixed bus 0 and address 0xFE and passes 10 rather than 3000
             // to sendCommand; its reply is discarded.
+            DateTime now = DateTime.Now;
             message[0] = Convert.ToChar(Convert.ToByte(5));
-            message[1] = Convert.ToChar(Convert.ToByte(DateTime.Now.Month.ToString()));
-            message[2] = Convert.ToChar(Convert.ToByte(DateTime.Now.Day.ToString()));
-            message[3] = Convert.ToChar(Convert.ToByte(DateTime.Now.Hour.ToString()));
-            message[4] = Convert.ToChar(Convert.ToByte(DateTime.Now.Minute.ToString()));
-            message[5] = Convert.ToChar(Convert.ToByte(DateTime.Now.Second.ToString()));
+            message[1] = Convert.ToChar(Convert.ToByte(now.Month.ToString()));
+            message[2] = Convert.ToChar(Convert.ToByte(now.Day.ToString()));
+            message[3] = Convert.ToChar(Convert.ToByte(now.Hour.ToString()));
+            message[4] = Convert.ToChar(Convert.ToByte(now.Minute.ToString()));
+            message[5] = Convert.ToChar(Convert.ToByte(now.Second.ToString()));
             // The year is split high byte first, so 0x07D0 goes out as 7 then 208.
-            message[6] = Convert.ToChar(Convert.ToByte((DateTime.Now.Year >> 8).ToString()));
-            message[7] = Convert.ToChar(Convert.ToByte((DateTime.Now.Year & 0x00FF).ToString()));
+            message[6] = Convert.ToChar(Convert.ToByte((now.Year >> 8).ToString()));
+            message[7] = Convert.ToChar(Convert.ToByte((now.Year & 0x00FF).ToString()));
 
             sendCommand(10, comPort, createPacket(0x00, 0xFE, 186, message));           
         }
@@ -152,15 +153,16 @@ namespace WelvoRix
         {
             char[] message = new char[8];
 
+            DateTime now = DateTime.Now;
             message[0] = Convert.ToChar(Convert.ToByte(7));
-            message[1] = Convert.ToChar(Convert.ToByte(DateTime.Now.Month.ToString()));
-            message[2] = Convert.ToChar(Convert.ToByte(DateTime.Now.Day.ToString()));
-            message[3] = Convert.ToChar(Convert.ToByte(DateTime.Now.Hour.ToString()));
-            message[4] = Convert.ToChar(Convert.ToByte(DateTime.Now.Minute.ToString()));
-            message[5] = Convert.ToChar(Convert.ToByte(DateTime.Now.Second.ToString()));
+            message[1] = Convert.ToChar(Convert.ToByte(now.Month.ToString()));
+            message[2] = Convert.ToChar(Convert.ToByte(now.Day.ToString()));
+            message[3] = Convert.ToChar(Convert.ToByte(now.Hour.ToString()));
+            message[4] = Convert.ToChar(Convert.ToByte(now.Minute.ToString()));
+            message[5] = Convert.ToChar(Convert.ToByte(now.Second.ToString()));
             // Same high-byte-first year split as heartBeat.
-            message[6] = Convert.ToChar(Convert.ToByte((DateTime.Now.Year >> 8).ToString()));
-            message[7] = Convert.ToChar(Convert.ToByte((DateTime.Now.Year & 0x00FF).ToString()));
+            message[6] = Convert.ToChar(Convert.ToByte((now.Year >> 8).ToString()));
+            message[7] = Convert.ToChar(Convert.ToByte((now.Year & 0x00FF).ToString()));
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 207, message));
         }
