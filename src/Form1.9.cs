@@ -248,9 +248,8 @@ namespace WelvoRix
                 msg2 = (short)(msg2 | (short)(data[index + 8]));
                 short msg3 = 0;
                 short msg4 = 0;
-                // SXO and PHX records carry no third or fourth value, so msg3 and msg4 stay 0 for
-                // them.
-                if ((deviceType != "SXO") && (deviceType != "PHX"))
+                // PHX records carry no third or fourth value, so msg3 and msg4 stay 0 for them.
+                if (deviceType != "PHX")
                 {
                     msg3 = (short)(data[index + 9] << 8);
                     msg3 = (short)(msg3 | (short)(data[index + 10]));
@@ -268,6 +267,7 @@ namespace WelvoRix
                             msg5 = (short)(msg5 | (short)(data[index + 14]));
                             break;
                         }
+                    case "SXG":
                     case "SXW":
                         {
                             msg5 = (short)(data[index + 13] << 8);
@@ -280,6 +280,7 @@ namespace WelvoRix
                         }
                     case "GXH":
                     case "GXH+":
+                    case "SXHF-ORP":
                         {
                             msg5 = (short)(data[index + 13] << 8);
                             msg5 = (short)(msg5 | (short)(data[index + 14]));
@@ -339,7 +340,7 @@ namespace WelvoRix
                     case "SXHF":
                         {
                             temp = temp + "TEMP=," + customToString(msg1, 2, 1) + ",C,PH=," + customToString(msg2, 2, 2) + ",pH,EC=,"
-                                + msg3.ToString() + ",FLOW=," + customToString(msg4, 2, 1) + "gpm\n";
+                                + msg3.ToString() + ",FLOW=," + customToString(msg4, 2, 1) + ",gpm\n";
                             break;
                         }
                     case "SXHF-ORP":
@@ -390,14 +391,14 @@ namespace WelvoRix
                         }
                 }
                 // Record stride depends on device type. Any type containing "SXC" (SXC, SXC+),
-                // plus SXW, SXG and SXE, takes 17 bytes; GXH and GXH+ take 15; every other type
-                // takes 13. The input length must be a whole number of records, or a read past the
+                // plus SXW, SXG and SXE, takes 17 bytes; GXH, GXH+ and SXHF-ORP take 15; every other
+                // type takes 13. The input length must be a whole number of records, or a read past the
                 // end throws IndexOutOfRangeException.
                 if (deviceType == "SXW" || deviceType == "SXG" || deviceType == "SXE" || deviceType.Contains("SXC"))
                 {
                     index = index + 17;
                 }
-                else if (deviceType == "GXH" || deviceType == "GXH+")
+                else if (deviceType == "GXH" || deviceType == "GXH+" || deviceType == "SXHF-ORP")
                 {
                     index = index + 15;
                 }

@@ -40,9 +40,9 @@ namespace BoardStandIn
         {
             switch (model)
             {
-                case "SXH": case "SXO": return new[] { Temp, Ph, Ec };
+                case "SXH": return new[] { Temp, Ph, Ec };
                 case "SXH-ORP": case "GXH+ORP": return new[] { Temp, Ph, Ec, Orp };
-                case "SXH-DO": case "GXH+DO": return new[] { Temp, Ph, Ec, Do };
+                case "SXH-DO": case "GXH+DO": case "SXO": return new[] { Temp, Ph, Ec, Do };
                 case "PHX": return new[] { Temp, Ph };
                 case "PHX+ORP": return new[] { Temp, Ph, Orp };
                 case "PHX+DO": return new[] { Temp, Ph, Do };
@@ -186,7 +186,7 @@ namespace BoardStandIn
             get
             {
                 if (Model == "SXW" || Model == "SXG" || Model == "SXE" || Model.Contains("SXC")) return 17;
-                return Model == "GXH" || Model == "GXH+" ? 15 : 13;
+                return Model == "GXH" || Model == "GXH+" || Model == "SXHF-ORP" ? 15 : 13;
             }
         }
 

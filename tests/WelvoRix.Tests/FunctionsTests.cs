@@ -27,6 +27,7 @@ public class FunctionsTests
 
         byte[] sxw = Record(17, 2345, 5500, 410, 430, 7, 180);
         Assert.Equal("3-7 9:5:2,TEMP=,23.45,C,RH=,55,%,LIGHT=,410,W/M2,CO2=,430,PPM,WINDSPEED=,7,MPH,DIRECTION=,180,DEG\n", Functions.formatData(sxw, "SXW"));
+        Assert.Equal(Functions.formatData(sxw, "SXW"), Functions.formatData(sxw, "SXG"));
 
         byte[] gxh = Record(15, 7500, 620, 1250, 320, 840).Concat(Record(15, 1)).ToArray();
         Assert.Equal(2, Functions.formatData(gxh, "GXH").Split('\n').Count(l => l.Contains("DO=")));
@@ -36,6 +37,9 @@ public class FunctionsTests
         Assert.Equal("3-7 9:5:2,TEMP=,23.45,C,PH=,6.2,pH,EC=,1250\n3-7 9:5:2,TEMP=,20,C,PH=,7,pH,EC=,0\n", Functions.formatData(sxh, "SXH"));
 
         Assert.Equal("3-7 9:5:2,TEMP=,23.45,C,PH=,7,pH,DO=,8.45,mg/L\n", Functions.formatData(Record(13, 2345, 700, 845), "PHX+DO"));
+        Assert.Equal("3-7 9:5:2,DO=,8.4,mg/L\n", Functions.formatData(Record(13, 2345, 700, 1250, 840), "SXO"));
+        byte[] sxhfOrp = Record(15, 2345, 700, 1250, 150, 320).Concat(Record(15, 2000)).ToArray();
+        Assert.Equal("3-7 9:5:2,TEMP=,23.45,C,PH=,7,pH,EC=,1250,FLOW=,1.5,gpm,ORP=,320,mV\n3-7 9:5:2,TEMP=,20,C,PH=,0,pH,EC=,0,FLOW=,0,gpm,ORP=,0,mV\n", Functions.formatData(sxhfOrp, "SXHF-ORP"));
         Assert.Equal("Error.\n", Functions.formatData(null, "SXH"));
     }
 
