@@ -54,9 +54,8 @@ namespace WelvoRix
 
             // The time is read once, so all five fields come from the same moment. For example,
             // 09:05 on day 7 of month 3 gives "05", "09", "07", "03", then the two-digit year. The
-            // ':' in a custom format is the culture's time separator, so Split(':') relies on that
-            // separator being a colon.
-            clk = System.DateTime.Now.ToString("mm:HH:dd:MM:yy").Split(':');
+            // invariant culture keeps the ':' a colon, whatever the user's time separator.
+            clk = System.DateTime.Now.ToString("mm:HH:dd:MM:yy", System.Globalization.CultureInfo.InvariantCulture).Split(':');
 
             sPort.WriteLine("CAL RTC");
             sPort.ReadTo(">");
@@ -436,7 +435,7 @@ namespace WelvoRix
         {
             sPort.WriteLine("NVR BUS RELAYS ADR COMMUNICATION COM0 MMASTER Y");
             sPort.ReadTo("[");
-            sPort.Write("x");
+            sPort.WriteLine("x");
             sPort.WriteLine("RESET");
             sPort.ReadTo("Y");
             sPort.Write("Y" + System.Environment.NewLine);
@@ -536,9 +535,16 @@ namespace WelvoRix
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Result is set only for "download"; for any other method it stays null. Reading
-            // e.Result throws when DoWork itself threw.
+            // Reading e.Result throws when DoWork itself threw, so that error is shown instead.
+            if (e.Error != null)
+            {
+                AppendTextBox("Error occured.\n");
+                return;
+            }
+            // Result is set only for "download"; for any other method it stays null.
             ThreadInfo info = (ThreadInfo)e.Result;
+            if (info == null)
+                return;
             switch (info.method)
             {
                 case "download":

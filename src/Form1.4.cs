@@ -211,7 +211,8 @@ namespace WelvoRix
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            sPort = new System.IO.Ports.SerialPort("COM2", 19200, Parity.None, 8, StopBits.Two);
+            // The test port is its own, so the configured port is left as it is.
+            System.IO.Ports.SerialPort sPort = new System.IO.Ports.SerialPort("COM2", 19200, Parity.None, 8, StopBits.Two);
             sPort.ReadTimeout = 100;
             
             sPort.Open();
@@ -417,7 +418,7 @@ namespace WelvoRix
 
         private void btnResetDevice_Click(object sender, EventArgs e)
         {
-            // A failed reset is only written to the console. The user sees nothing.
+            // CommissionBoard shows the reply, a failure text included, in the window's console.
             try
             {
                 CommissionBoard(sPort, 0, 0xFF);

@@ -185,7 +185,8 @@ namespace WelvoRix
             switch (selectedStopBits)
             {
                 case 0:
-                    stopBits = StopBits.None;
+                    // SerialPort refuses StopBits.None, so the "0" entry keeps one stop bit.
+                    stopBits = StopBits.One;
                     break;
                 case 1:
                     stopBits = StopBits.One;
@@ -371,6 +372,8 @@ namespace WelvoRix
                 char c = (char)process.StandardOutput.Read();
                 AppendTextBox(c);
             }
+            process.WaitForExit();
+            process.Close();
         }
 
         private void btnFwSelect_Click(object sender, EventArgs e)
@@ -423,6 +426,7 @@ namespace WelvoRix
                 catch(ObjectDisposedException ex)
                 {
                     Console.WriteLine(ex.Message);
+                    return;
                 }
             }
             rtbConsoleOutput.AppendText(Convert.ToString(c));

@@ -62,13 +62,15 @@ namespace WelvoRix
         private void downloadBtn_Click(object sender, EventArgs e)
         {
             int i;
-            // These line settings must match the controller's, or no reply byte will match.
-            SerialPort sPort = new SerialPort(comPortDropDown.Text, 460800, Parity.Even, 8, StopBits.One);
-            // This 10 s limit applies to every acknowledge read during the transfer.
-            sPort.ReadTimeout = 10000;
+            SerialPort sPort = null;
             try{
                 outputRTB.Clear();
                 downloadBtn.Enabled = false;
+                // These line settings must match the controller's, or no reply byte will match. An
+                // empty port name throws here and ends in the catch below.
+                sPort = new SerialPort(comPortDropDown.Text, 460800, Parity.Even, 8, StopBits.One);
+                // This 10 s limit applies to every acknowledge read during the transfer.
+                sPort.ReadTimeout = 10000;
                 sPort.Open();
                 byte[] state;
                 
@@ -148,7 +150,8 @@ namespace WelvoRix
                 downloadBtn.Enabled = true;
                 Console.WriteLine(except.ToString());
                 outputRTB.AppendText("Timeout\n");
-                sPort.Close();
+                if (sPort != null)
+                    sPort.Close();
             }
         }
 

@@ -69,6 +69,11 @@ public class ConnectionTests
             Assert.Equal(7, port.DataBits);
             Assert.Equal(System.IO.Ports.Parity.Odd, port.Parity);
             Assert.Equal(System.IO.Ports.StopBits.Two, port.StopBits);
+
+            // The "0" entry opens with one stop bit, which SerialPort accepts.
+            w.Control<ComboBox>("cmbStopBits").SelectedIndex = 0;
+            w.Click("btnSetComm_Click");
+            Assert.Equal(System.IO.Ports.StopBits.One, ((System.IO.Ports.SerialPort)w.Field("sPort")).StopBits);
         }
     }
 

@@ -49,6 +49,11 @@ public class SensorsTabTests
             Assert.Equal(records, info.data.Split('\n').Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\d+-\d+ \d+:\d+:\d+,TEMP=,23\.\d+,C,PH=,6\.\d+,pH,EC=,12\d\d$")));
             Assert.Contains("Device = SXH\n", w.Console);
             Assert.Contains("Download complete.\n", w.Console);
+
+            // A port that cannot be opened ends the Download button's work in an error line.
+            typeof(Form1).GetField("sPort", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(w.Form, new System.IO.Ports.SerialPort("COM77"));
+            w.Click("btnDownloadData_Click");
+            Assert.True(w.WaitFor("Error occured.\n", 10), "console: " + w.Console);
         }
     }
 
