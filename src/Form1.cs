@@ -184,10 +184,8 @@ namespace WelvoRix
             int selectedStopBits = cmbStopBits.SelectedIndex;
             switch (selectedStopBits)
             {
+                // SerialPort refuses StopBits.None, so the "0" entry keeps one stop bit.
                 case 0:
-                    // SerialPort refuses StopBits.None, so the "0" entry keeps one stop bit.
-                    stopBits = StopBits.One;
-                    break;
                 case 1:
                     stopBits = StopBits.One;
                     break;
