@@ -575,127 +575,127 @@ namespace WelvoRix
             switch (cmbType.Text)
             {
                 case "SXC":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 6);        
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.climate);
                     break;
                 case "SXW":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 7);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.climateWeather);
                     break;
                 case "SXE":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 8);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.climateLCD);
                     break;
                 case "SXG":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 9);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.climateWLCD);
                     break;
                 case "SXC+":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 10);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.climatePlus);
                     break;
                 case "SXCR":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 11);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.climateR);
                     break;
                 case "SXH":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydro);
                     break;
                 case "SXH-ORP":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroORP);
                     break;
                 case "SXH-DO":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 2);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroDO);
                     break;
                 case "PHX":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 3);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroPH);
                     break;
                 case "PHX+ORP":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 4);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroPH_ORP);
                     break;
                 case "PHX+DO":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 5);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroPH_DO);
                     break;
                 case "SXO":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 6);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroSXO);
                     break;
                 case "SXHF":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 7);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroF);
                     break;
                 case "SXHF-ORP":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 8);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)BoardTypes.hydroORPF);
                     break;
                 case "AD1":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD1);
                     break;
                 case "AD2":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD2);
                     break;
                 case "AD4":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 2);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD4);
                     break;
                 case "AD5":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 3);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD5);
                     break;
                 case "AD6":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 4);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD6);
                     break;
                 case "AD7":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 5);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD7);
                     break;
                 case "AD8":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 6);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DozerTypes.dozerAD8);
                     break;
                 case "RX4":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)RXTypes.RX4);
                     break;
                 case "RD8":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)RDTypes.RD8);
                     break;
                 case "VX12":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)VXTypes.VX12);
                     break;
                 case "VX8":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)VXTypes.VX8);
                     break;
                 case "DXIO":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DXTypes.DXIO);
                     break;
                 case "DXI8":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DXTypes.DXI8);
                     break;
                 case "DXO8":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 2);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DXTypes.DXO8);
                     break;
                 case "DXR6":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 3);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DXTypes.DXR6);
                     break;
                 case "RD1":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 4);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DXTypes.RD1);
                     break;
                 case "RD2":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 5);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)DXTypes.RD2);
                     break;
                 case "GXH":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)GXHTypes.GXH);
                     break;
                 case "GXH+ORP":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)GXHTypes.GXH_ORP);
                     break;
                 case "GXH+DO":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 2);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)GXHTypes.GXH_DO);
                     break;
                 case "GXH++":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 3);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)GXHTypes.GXHPlus);
                     break;
                 case "MOX":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)MOXTypes.MOX);
                     break;
                 case "MOX+PH":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)MOXTypes.MOX_PH);
                     break;
                 case "MOX+PHEC":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 2);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)MOXTypes.MOX_PHEC);
                     break;
                 case "SXLV10":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 0);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)SXLTypes.SXLV10);
                     break;
                 case "SXLV30":
-                    results = gNET.setBoardType(sPort, busNum, devAddress, 1);
+                    results = gNET.setBoardType(sPort, busNum, devAddress, (int)SXLTypes.SXLV30);
                     break;
 
             }
