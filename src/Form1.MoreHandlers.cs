@@ -196,7 +196,7 @@ namespace WelvoRix
                 {
                     bool lsb = (uCrc & 1) == 1;
                     uCrc >>= 1;
-                    if (lsb) uCrc ^= 0xA001;
+                    if (lsb) uCrc ^= crcPolynomial;
                 }
             }
             buff[buff.Length - 2] = (byte)(uCrc);

@@ -15,7 +15,7 @@ namespace WelvoRix
     public partial class Form1 : Form
     {
          #region Initialization
-        const UInt16 crcPresetVal = 0xa001;
+        const UInt16 crcPolynomial = 0xa001;
         Functions function = new Functions();
         GrowNET gNET = new GrowNET();
         LPC21ISP lpc;
