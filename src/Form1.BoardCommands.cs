@@ -20,20 +20,18 @@ namespace WelvoRix
             // its finished reply, so this await never yields, and every await below behaves the
             // same way.
             string result = await System.Threading.Tasks.Task.FromResult(gNET.eraseNVRAM(sPort, busNum, devAddress)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
 
 
 
             // Only an exact "OK\n" reply starts the countdown. Any other reply is logged as it is
             // and nothing more happens.
-            if (output == "OK\n")
+            if (result == "OK\n")
             {
 
 
-                output = "Please wait while erasing the data log.\n";
-                AppendTextBox(output);
+                AppendTextBox("Please wait while erasing the data log.\n");
 
 
 
@@ -50,8 +48,7 @@ namespace WelvoRix
 
 
 
-                output = "Log data cleared.\n";
-                AppendTextBox(output);
+                AppendTextBox("Log data cleared.\n");
             }
 
 
@@ -60,8 +57,7 @@ namespace WelvoRix
         private async Task updateOffsets(SerialPort sPort)
         {
             string result = await System.Threading.Tasks.Task.FromResult(gNET.eraseOffsets(sPort, busNum, devAddress)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
 
         }
@@ -73,22 +69,19 @@ namespace WelvoRix
             // Convert.ToInt32 turns null into 0 and throws on text that is not a number or lies
             // outside int range.
             string result = await System.Threading.Tasks.Task.FromResult(gNET.setOffset(sPort, busNum, devAddress, sensor, Convert.ToInt32(value), 1)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
         }
         private async Task setCO2Fine(SerialPort sPort, int sensor, string value)
         {
             string result = await System.Threading.Tasks.Task.FromResult(gNET.setOffset(sPort, busNum, devAddress, sensor, Convert.ToInt32(value), 2)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
         }
         private async Task setO2Offset(SerialPort sPort, int sensor, string value)
         {
             string result = await System.Threading.Tasks.Task.FromResult(gNET.setOffset(sPort, busNum, devAddress, sensor, Convert.ToInt32(value), 3)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
         }
 
@@ -97,8 +90,7 @@ namespace WelvoRix
         {
 
             string result = await System.Threading.Tasks.Task.FromResult(gNET.calCO2(sPort, busNum, devAddress)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
 
 
@@ -110,8 +102,7 @@ namespace WelvoRix
         {
 
             string result = await System.Threading.Tasks.Task.FromResult(gNET.wipeNVRAM(sPort, busNum, devAddress)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
 
 
@@ -126,8 +117,7 @@ namespace WelvoRix
             // The board is still addressed by busNum and devAddress. The bus and id parameters are
             // sent as chars, which keep only the low 16 bits of each int.
             string result = await System.Threading.Tasks.Task.FromResult(gNET.commissionBoard(sPort, busNum, devAddress, (char)bus, (char)id)).ConfigureAwait(false);
-            string output = result;
-            AppendTextBox(output);
+            AppendTextBox(result);
 
 
         }
@@ -135,42 +125,31 @@ namespace WelvoRix
 
         private async Task PumpPWM(SerialPort sPort, int direction, int motor, int duration, int pwm)
         {
-            string result;
-
-            result = await System.Threading.Tasks.Task.FromResult(gNET.pumpPWM(sPort, busNum, devAddress, direction, motor, duration, pwm)).ConfigureAwait(false);
+            string result = await System.Threading.Tasks.Task.FromResult(gNET.pumpPWM(sPort, busNum, devAddress, direction, motor, duration, pwm)).ConfigureAwait(false);
             // These pump and relay replies get a trailing newline added, unlike the erase and
             // offset replies.
-            string output = result + "\n";
-            AppendTextBox(output);
+            AppendTextBox(result + "\n");
 
         }
 
         private async Task PumpContinuous(SerialPort sPort, int direction, int motor)
         {
-            string result;
-
-            result = await System.Threading.Tasks.Task.FromResult(gNET.pumpContinuous(sPort, busNum, devAddress, direction, motor)).ConfigureAwait(false);
-            string output = result + "\n";
-            AppendTextBox(output);
+            string result = await System.Threading.Tasks.Task.FromResult(gNET.pumpContinuous(sPort, busNum, devAddress, direction, motor)).ConfigureAwait(false);
+            AppendTextBox(result + "\n");
 
         }
 
         private async Task PumpStop(SerialPort sPort)
         {
-            string result;
-
-            result = await System.Threading.Tasks.Task.FromResult(gNET.pumpStop(sPort, busNum, devAddress)).ConfigureAwait(false);
-            string output = result + "\n";
-            AppendTextBox(output);
+            string result = await System.Threading.Tasks.Task.FromResult(gNET.pumpStop(sPort, busNum, devAddress)).ConfigureAwait(false);
+            AppendTextBox(result + "\n");
 
         }
 
         private async Task RelayCmd(SerialPort sPort, int relay, int onTime, int offTime)
         {
-            string result;
-            result = await System.Threading.Tasks.Task.FromResult(gNET.relayCmd(sPort, busNum, devAddress, relay, onTime, offTime)).ConfigureAwait(false);
-            string output = result + "\n";
-            AppendTextBox(output);
+            string result = await System.Threading.Tasks.Task.FromResult(gNET.relayCmd(sPort, busNum, devAddress, relay, onTime, offTime)).ConfigureAwait(false);
+            AppendTextBox(result + "\n");
 
         }
 

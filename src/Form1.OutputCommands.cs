@@ -17,10 +17,9 @@ namespace WelvoRix
             // The gNET call runs synchronously on the calling thread before Task.FromResult is
             // reached, so the serial exchange blocks the caller and the awaited task is already
             // complete.
-            var gnetTask = Task.FromResult(gNET.relayPWM(sPort, busNum, devAddress, relayNumber, pwm)).ConfigureAwait(false);
             // A completed task continues on the same thread, so ConfigureAwait(false) never moves
             // AppendTextBox to a pool thread here.
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.relayPWM(sPort, busNum, devAddress, relayNumber, pwm)).ConfigureAwait(false);
             // The newline keeps each device reply on its own log line. Wrappers that pass the
             // result straight through must keep this so replies don't run together.
             AppendTextBox(gnet + "\n");
@@ -29,84 +28,72 @@ namespace WelvoRix
         {
             // A request with no arguments beyond the port, bus and address; its reply is logged as
             // returned.
-            var gnetTask = Task.FromResult(gNET.relaySettings(sPort, busNum, devAddress)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.relaySettings(sPort, busNum, devAddress)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task resume_autoAdj(SerialPort sPort)
         {
-            var gnetTask = Task.FromResult(gNET.resumeAutoAdj(sPort, busNum, devAddress)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.resumeAutoAdj(sPort, busNum, devAddress)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandTimedRelay(SerialPort sPort, int relayNum, int onOff, int time)
         {
-            var gnetTask = Task.FromResult(gNET.relayTime(sPort, busNum, devAddress, relayNum, onOff, time)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.relayTime(sPort, busNum, devAddress, relayNum, onOff, time)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandTime(SerialPort sPort, int time)
         {
-            var gnetTask = Task.FromResult(gNET.functionTimeout(sPort, busNum, devAddress, time)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.functionTimeout(sPort, busNum, devAddress, time)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandMX1AllInOne(SerialPort sPort, int fwRev, int time)
         {
-            var gnetTask = Task.FromResult(gNET.mx1AllInOne(sPort, busNum, devAddress, fwRev, time)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.mx1AllInOne(sPort, busNum, devAddress, fwRev, time)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandMX1SetSpeed(SerialPort sPort, int time)
         {
-            var gnetTask = Task.FromResult(gNET.mx1SetTravelTime(sPort, busNum, devAddress, time)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.mx1SetTravelTime(sPort, busNum, devAddress, time)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
         private async Task demandMX1Percent(SerialPort sPort, int percent)
         {
-            var gnetTask = Task.FromResult(gNET.mx1SetPercent(sPort, busNum, devAddress, percent)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.mx1SetPercent(sPort, busNum, devAddress, percent)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandMX1Move(SerialPort sPort, int percent)
         {
-            var gnetTask = Task.FromResult(gNET.mx1Move(sPort, busNum, devAddress, percent)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.mx1Move(sPort, busNum, devAddress, percent)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandMX1Pos(SerialPort sPort)
         {
-            var gnetTask = Task.FromResult(gNET.mx1GetPos(sPort, busNum, devAddress)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.mx1GetPos(sPort, busNum, devAddress)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task req_pumpSettings(SerialPort sPort)
         {
-            var gnetTask = Task.FromResult(gNET.pumpSettings(sPort, busNum, devAddress)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.pumpSettings(sPort, busNum, devAddress)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task req_getLifespan(SerialPort sPort)
         {
-            var gnetTask = Task.FromResult(gNET.getLifespan(sPort, busNum, devAddress)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.getLifespan(sPort, busNum, devAddress)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
 
         private async Task demandAnalogVoltage(SerialPort sPort, int channel, int voltage)
         {
-            var gnetTask = Task.FromResult(gNET.analogVoltage(sPort, busNum, devAddress, channel, voltage)).ConfigureAwait(false);
-            var gnet = await gnetTask;
+            var gnet = await Task.FromResult(gNET.analogVoltage(sPort, busNum, devAddress, channel, voltage)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
         }
     }
