@@ -54,7 +54,7 @@ namespace WelvoRix
 
         }
 
-        private async Task updateOffsets(SerialPort sPort)
+        private async Task eraseOffsets(SerialPort sPort)
         {
             string result = await System.Threading.Tasks.Task.FromResult(gNET.eraseOffsets(sPort, busNum, devAddress)).ConfigureAwait(false);
             AppendTextBox(result);
@@ -63,22 +63,22 @@ namespace WelvoRix
         }
 
 
-        private async Task setCO2Offset(SerialPort sPort, int sensor, string value)
+        private async Task setOffset(SerialPort sPort, int sensor, string value)
         {
-            // The last argument picks the kind of offset: 1 here, 2 for CO2 fine, 3 for O2.
-            // Convert.ToInt32 turns null into 0 and throws on text that is not a number or lies
-            // outside int range.
+            // The last argument picks the kind of offset: 1 here, 2 for the span, 3 for the analog
+            // offset. Convert.ToInt32 turns null into 0 and throws on text that is not a number or
+            // lies outside int range.
             string result = await System.Threading.Tasks.Task.FromResult(gNET.setOffset(sPort, busNum, devAddress, sensor, Convert.ToInt32(value), 1)).ConfigureAwait(false);
             AppendTextBox(result);
 
         }
-        private async Task setCO2Fine(SerialPort sPort, int sensor, string value)
+        private async Task setSpan(SerialPort sPort, int sensor, string value)
         {
             string result = await System.Threading.Tasks.Task.FromResult(gNET.setOffset(sPort, busNum, devAddress, sensor, Convert.ToInt32(value), 2)).ConfigureAwait(false);
             AppendTextBox(result);
 
         }
-        private async Task setO2Offset(SerialPort sPort, int sensor, string value)
+        private async Task setAnalogOffset(SerialPort sPort, int sensor, string value)
         {
             string result = await System.Threading.Tasks.Task.FromResult(gNET.setOffset(sPort, busNum, devAddress, sensor, Convert.ToInt32(value), 3)).ConfigureAwait(false);
             AppendTextBox(result);

@@ -314,7 +314,7 @@ namespace WelvoRix
             {
                 try
                 {
-                    updateOffsets(sPort);
+                    eraseOffsets(sPort);
                 }
                 catch (Exception ex)
                 {
@@ -337,7 +337,7 @@ namespace WelvoRix
 
             try
             {
-                setCO2Offset(sPort, 1, tbOffset1.Text);
+                setOffset(sPort, 1, tbOffset1.Text);
             }
             catch (Exception ex)
             {
@@ -354,7 +354,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Fine(sPort, 1, tbSpan1.Text);
+                setSpan(sPort, 1, tbSpan1.Text);
             }
             catch (Exception ex)
             {
@@ -369,7 +369,7 @@ namespace WelvoRix
         {
             try
             {
-                setO2Offset(sPort, 1, trkOffset1.Value.ToString());
+                setAnalogOffset(sPort, 1, trkOffset1.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -386,7 +386,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Offset(sPort, 2, tbOffset2.Text);
+                setOffset(sPort, 2, tbOffset2.Text);
             }
             catch (Exception ex)
             {
@@ -403,7 +403,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Fine(sPort, 2, tbSpan2.Text);
+                setSpan(sPort, 2, tbSpan2.Text);
             }
             catch (Exception ex)
             {
@@ -417,7 +417,7 @@ namespace WelvoRix
         {
             try
             {
-                setO2Offset(sPort, 2, trkOffset2.Value.ToString());
+                setAnalogOffset(sPort, 2, trkOffset2.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -434,7 +434,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Offset(sPort, 3, tbOffset3.Text);
+                setOffset(sPort, 3, tbOffset3.Text);
             }
             catch (Exception ex)
             {
@@ -452,7 +452,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Fine(sPort, 3, tbSpan3.Text);
+                setSpan(sPort, 3, tbSpan3.Text);
             }
             catch (Exception ex)
             {
@@ -465,7 +465,7 @@ namespace WelvoRix
         {
             try
             {
-                setO2Offset(sPort, 3, trkOffset3.Value.ToString());
+                setAnalogOffset(sPort, 3, trkOffset3.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -483,7 +483,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Offset(sPort, 4, tbOffset4.Text);
+                setOffset(sPort, 4, tbOffset4.Text);
             }
             catch (Exception ex)
             {
@@ -501,7 +501,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Fine(sPort, 4, tbSpan4.Text);
+                setSpan(sPort, 4, tbSpan4.Text);
             }
             catch (Exception ex)
             {
@@ -514,7 +514,7 @@ namespace WelvoRix
         {
             try
             {
-                setO2Offset(sPort, 4, trkOffset4.Value.ToString());
+                setAnalogOffset(sPort, 4, trkOffset4.Value.ToString());
             }
             catch (Exception ex)
             {
@@ -532,7 +532,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Offset(sPort, 5, tbOffset5.Text);
+                setOffset(sPort, 5, tbOffset5.Text);
             }
             catch (Exception ex)
             {
@@ -550,7 +550,7 @@ namespace WelvoRix
             }
             try
             {
-                setCO2Fine(sPort, 5, tbSpan5.Text);
+                setSpan(sPort, 5, tbSpan5.Text);
             }
             catch (Exception ex)
             {
@@ -1204,7 +1204,7 @@ namespace WelvoRix
             {
                 return;
             }
-            demandTime(sPort, Convert.ToInt32(timeoutTXT.Text));
+            demandFunctionTimeout(sPort, Convert.ToInt32(timeoutTXT.Text));
         }
 
         private void revBtn_CheckedChanged(object sender, EventArgs e)

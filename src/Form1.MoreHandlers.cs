@@ -43,7 +43,7 @@ namespace WelvoRix
             }
 
             // Convert.ToInt16 throws on non-numeric text or values outside -32768..32767.
-            demandMX1SetSpeed(sPort, Convert.ToInt16(setTravelTXT.Text));
+            demandMX1TravelTime(sPort, Convert.ToInt16(setTravelTXT.Text));
 
         }
 
@@ -267,17 +267,17 @@ namespace WelvoRix
 
         private void button2_Click(object sender, EventArgs e)
         {
-            convertTempCommand(0);
+            convertUnitCommand(0);
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            convertTempCommand(1);
+            convertUnitCommand(1);
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            convertTempCommand(2);
+            convertUnitCommand(2);
         }
 
         private void accessoryBrowse_Click(object sender, EventArgs e)
@@ -352,7 +352,7 @@ namespace WelvoRix
         private void btnPWM_Click(object sender, EventArgs e)
         {
             // FET numbers are 1-based. With nothing selected, SelectedIndex is -1 and 0 is sent.
-            demandVoltage(sPort, cmbFET.SelectedIndex + 1, trkPWM.Value);
+            demandRelayPWM(sPort, cmbFET.SelectedIndex + 1, trkPWM.Value);
         }
 
         private void btnWipe_Click(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace WelvoRix
         /// Every helper below follows one pattern: read busNum and devAddress as they stand at call
         /// time, send one gNET command, and log its reply.
         /// </summary>
-        private async Task demandVoltage(SerialPort sPort, int relayNumber, int pwm)
+        private async Task demandRelayPWM(SerialPort sPort, int relayNumber, int pwm)
         {
             // The gNET call runs synchronously on the calling thread before Task.FromResult is
             // reached, so the serial exchange blocks the caller and the awaited task is already
@@ -44,7 +44,7 @@ namespace WelvoRix
             AppendTextBox(gnet + "\n");
         }
 
-        private async Task demandTime(SerialPort sPort, int time)
+        private async Task demandFunctionTimeout(SerialPort sPort, int time)
         {
             var gnet = await Task.FromResult(gNET.functionTimeout(sPort, busNum, devAddress, time)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");
@@ -56,7 +56,7 @@ namespace WelvoRix
             AppendTextBox(gnet + "\n");
         }
 
-        private async Task demandMX1SetSpeed(SerialPort sPort, int time)
+        private async Task demandMX1TravelTime(SerialPort sPort, int time)
         {
             var gnet = await Task.FromResult(gNET.mx1SetTravelTime(sPort, busNum, devAddress, time)).ConfigureAwait(false);
             AppendTextBox(gnet + "\n");

@@ -21,7 +21,7 @@ namespace WelvoRix
         /// The gNET call runs to completion on the calling thread before the await, as in
         /// miniMasterAction.
         /// </summary>
-        private async Task convertTempCommand(int type)
+        private async Task convertUnitCommand(int type)
         {
             String ret = await Task.FromResult(gNET.convertUnit(sPort, busNum, devAddress, type)).ConfigureAwait(false);
             AppendTextBox(ret + "\n");

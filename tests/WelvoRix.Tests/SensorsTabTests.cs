@@ -83,7 +83,7 @@ public class SensorsTabTests
         {
             var board = link[1];
             board.Offset[1] = 3; board.Gain[2] = 2; board.Intervals = new byte[] { 9, 9, 9, 9, 9, 9, 9 }; board.AccessorySettings = new byte[] { 1 };
-            w.Call("updateOffsets", w.Field("sPort"));
+            w.Call("eraseOffsets", w.Field("sPort"));
             Assert.Equal(0, board.Offset[1]);
             Assert.Equal(1, board.Gain[2]);
             Assert.Equal(9, board.Intervals[0]);
