@@ -92,7 +92,7 @@ namespace WelvoRix
         /// </summary>
         protected string readData(SerialPort sPort, List<byte> packet)
         {
-            string out_cma;
+            string result;
 
             char[] receive = new char[1];
             byte[] bList = new byte[5];
@@ -151,11 +151,11 @@ namespace WelvoRix
                 byte data = calcCheckSum(packet);
                 if (data == bData[0])
                 {
-                    out_cma = new string(receive);
+                    result = new string(receive);
                 }
                 else
                 {
-                    out_cma = "Checksum Invalid.\n";
+                    result = "Checksum Invalid.\n";
                 }
             }
             catch (TimeoutException e)
@@ -169,11 +169,11 @@ namespace WelvoRix
             }
             catch (Exception e)
             {
-                out_cma = "Error.\n";
+                result = "Error.\n";
                 Console.WriteLine(e.ToString());
             }
 
-            return out_cma;
+            return result;
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace WelvoRix
         /// </summary>
         protected string sendCommand(int timeout, SerialPort sPort, List<byte> packet)
         {
-            string out_cma = "";
+            string result = "";
 
             char[] receive = new char[1];
 
@@ -206,11 +206,11 @@ namespace WelvoRix
                 byte val = (byte)sPort.ReadByte();
                 if (val == 0xAA)
                 {
-                    out_cma = "OK\n";
+                    result = "OK\n";
                 }
                 else if (val == 0x55)
                 {
-                    out_cma = "Checksum Invalid.\n";
+                    result = "Checksum Invalid.\n";
                 }
                 else if (val == 0xFF)
                 {
@@ -250,18 +250,18 @@ namespace WelvoRix
                             int pos = sPort.ReadByte();
                             int knob = sPort.ReadByte();
                             int state = sPort.ReadByte();
-                            String knob_cma = "Auto", state_cma = "Off";
+                            String knobText = "Auto", stateText = "Off";
                             if (knob == 1)
-                                knob_cma = "Forward";
+                                knobText = "Forward";
                             else if (knob == 2)
-                                knob_cma = "Off";
+                                knobText = "Off";
                             else if (knob == 3)
-                                knob_cma = "Reverse";
+                                knobText = "Reverse";
                             if (state == 1)
-                                state_cma = "Forward";
+                                stateText = "Forward";
                             else if (state == 2)
-                                state_cma = "Reverse";
-                            receive = ("MX1: \n\tPosition" + pos + "%\n\tKnob: " + knob_cma + "\n\tState: " + state_cma + "\n").ToCharArray();
+                                stateText = "Reverse";
+                            receive = ("MX1: \n\tPosition" + pos + "%\n\tKnob: " + knobText + "\n\tState: " + stateText + "\n").ToCharArray();
                         }
                         else if (bList[2] == 0x6a) //send speeds
                         {
@@ -398,11 +398,11 @@ namespace WelvoRix
                         bData[i] = (byte)sPort.ReadByte();
                     }
 
-                    out_cma = new string(receive);
+                    result = new string(receive);
                 }
                 else
                 {
-                    out_cma = Convert.ToString(val);
+                    result = Convert.ToString(val);
                 }
                 sPort.Close();
             }
@@ -410,18 +410,18 @@ namespace WelvoRix
             {
                 if (e.Message == "Dont close")
                     return "";
-                out_cma = "Com Port has timed out. Please check Com Port Settings and try again.\n";
+                result = "Com Port has timed out. Please check Com Port Settings and try again.\n";
                 Console.WriteLine(e.ToString());
                 sPort.Close();
-                return out_cma;
+                return result;
             }
             catch (Exception e)
             {
-                out_cma = "Error.\n";
+                result = "Error.\n";
                 Console.WriteLine(e.ToString());
                 sPort.Close();
             }
-            return out_cma;
+            return result;
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace WelvoRix
         /// </summary>
         protected byte[] readRawData(SerialPort sPort, List<byte> packet)
         {
-            byte[] out_cma;
+            byte[] result;
 
             if (timeoutCount == 2)
             {
@@ -486,11 +486,11 @@ namespace WelvoRix
                 byte val = calcCheckSum(packet);
                 if (val == csum[0])
                 {
-                    out_cma = data.ToArray();
+                    result = data.ToArray();
                 }
                 else
                 {
-                    out_cma = null;
+                    result = null;
                     sPort.DiscardInBuffer();
                 }
                 sPort.Close();
@@ -499,16 +499,16 @@ namespace WelvoRix
             {
                 timeoutCount += 1;
                 Console.WriteLine(e);
-                out_cma = readRawData(sPort, packet);
+                result = readRawData(sPort, packet);
             }
             catch (Exception e)
             {
-                out_cma = null;
+                result = null;
                 Console.WriteLine(e);
             }
             // The timeout is left at 3000 ms on every return path, including retries.
             sPort.ReadTimeout = 3000;
-            return out_cma;
+            return result;
         }
 
 
