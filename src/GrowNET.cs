@@ -20,15 +20,15 @@ namespace WelvoRix
             // Only heartBeat targets a fixed bus 0 and address 0xFE and passes 10 rather than 3000
             // to sendCommand; its reply is discarded.
             DateTime now = DateTime.Now;
-            message[0] = Convert.ToChar(Convert.ToByte(5));
-            message[1] = Convert.ToChar(Convert.ToByte(now.Month.ToString()));
-            message[2] = Convert.ToChar(Convert.ToByte(now.Day.ToString()));
-            message[3] = Convert.ToChar(Convert.ToByte(now.Hour.ToString()));
-            message[4] = Convert.ToChar(Convert.ToByte(now.Minute.ToString()));
-            message[5] = Convert.ToChar(Convert.ToByte(now.Second.ToString()));
+            message[0] = (char) 5;
+            message[1] = (char) now.Month;
+            message[2] = (char) now.Day;
+            message[3] = (char) now.Hour;
+            message[4] = (char) now.Minute;
+            message[5] = (char) now.Second;
             // The year is split high byte first, so 0x07D0 goes out as 7 then 208.
-            message[6] = Convert.ToChar(Convert.ToByte((now.Year >> 8).ToString()));
-            message[7] = Convert.ToChar(Convert.ToByte((now.Year & 0x00FF).ToString()));
+            message[6] = (char) (now.Year >> 8);
+            message[7] = (char) (now.Year & 0x00FF);
 
             sendCommand(10, comPort, createPacket(0x00, 0xFE, 186, message));           
         }
@@ -118,7 +118,7 @@ namespace WelvoRix
         public string readStatus(SerialPort comPort, byte busNum, byte address)
         {
             char[] message = new char[1];
-            message[0] = Convert.ToChar('V');
+            message[0] = 'V';
 
             return readData(comPort, createPacket(busNum, address, 201, message));
         }
@@ -128,10 +128,10 @@ namespace WelvoRix
             // This four-byte request payload is fixed and does not depend on deviceType, which
             // only affects formatting of the reply.
             char[] message = new char[4];
-            message[0] = Convert.ToChar(Convert.ToByte(0));
-            message[1] = Convert.ToChar(Convert.ToByte(3));
-            message[2] = Convert.ToChar(Convert.ToByte(253));
-            message[3] = Convert.ToChar(Convert.ToByte(0));
+            message[0] = (char) 0;
+            message[1] = (char) 3;
+            message[2] = (char) 253;
+            message[3] = (char) 0;
 
             byte[] result = readRawData(comPort, createPacket(busNum, address, 209, message));
 
@@ -154,15 +154,15 @@ namespace WelvoRix
             char[] message = new char[8];
 
             DateTime now = DateTime.Now;
-            message[0] = Convert.ToChar(Convert.ToByte(7));
-            message[1] = Convert.ToChar(Convert.ToByte(now.Month.ToString()));
-            message[2] = Convert.ToChar(Convert.ToByte(now.Day.ToString()));
-            message[3] = Convert.ToChar(Convert.ToByte(now.Hour.ToString()));
-            message[4] = Convert.ToChar(Convert.ToByte(now.Minute.ToString()));
-            message[5] = Convert.ToChar(Convert.ToByte(now.Second.ToString()));
+            message[0] = (char) 7;
+            message[1] = (char) now.Month;
+            message[2] = (char) now.Day;
+            message[3] = (char) now.Hour;
+            message[4] = (char) now.Minute;
+            message[5] = (char) now.Second;
             // Same high-byte-first year split as heartBeat.
-            message[6] = Convert.ToChar(Convert.ToByte((now.Year >> 8).ToString()));
-            message[7] = Convert.ToChar(Convert.ToByte((now.Year & 0x00FF).ToString()));
+            message[6] = (char) (now.Year >> 8);
+            message[7] = (char) (now.Year & 0x00FF);
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 207, message));
         }
@@ -182,8 +182,8 @@ namespace WelvoRix
             char[] message = new char[2];
 
             // eraseOffsets sends this same two-character payload; only the command code differs.
-            message[0] = Convert.ToChar('¨');
-            message[1] = Convert.ToChar('Ç');
+            message[0] = '¨';
+            message[1] = 'Ç';
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 199, message));
         }
@@ -192,8 +192,8 @@ namespace WelvoRix
         {
             char[] message = new char[2];
 
-            message[0] = Convert.ToChar('¨');
-            message[1] = Convert.ToChar('Ç');
+            message[0] = '¨';
+            message[1] = 'Ç';
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 197, message));
         }
@@ -238,16 +238,16 @@ namespace WelvoRix
             // For command 210 the first byte always equals the number of bytes after it (6 here
             // for 7 in all); keep it in step when fields change.
             char[] message = new char[7];
-            message[0] = Convert.ToChar(Convert.ToByte(6));
-            message[1] = Convert.ToChar(Convert.ToByte(55));
+            message[0] = (char) 6;
+            message[1] = (char) 55;
             // Convert.ToChar throws OverflowException for negative values or values above 65535;
             // the later casts in this file truncate silently instead.
             message[2] = Convert.ToChar(direction);
             message[3] = Convert.ToChar(motor);
-            // Masking keeps both duration bytes in 0 to 255, so these ToByte calls never throw;
-            // 1000 becomes 3, 232, and bits above 16 are lost.
-            message[4] = Convert.ToChar(Convert.ToByte((duration >> 8) & 0xFF));
-            message[5] = Convert.ToChar(Convert.ToByte(duration & 0xFF));
+            // Masking keeps both duration bytes in 0 to 255: 1000 becomes 3, 232, and bits above
+            // 16 are lost.
+            message[4] = (char) ((duration >> 8) & 0xFF);
+            message[5] = (char) (duration & 0xFF);
             message[6] = Convert.ToChar(pwm);
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
@@ -256,7 +256,7 @@ namespace WelvoRix
         public string pumpContinuous(SerialPort comPort, byte busNum, byte address, int direction, int motor)
         {
             char[] message = new char[3];
-            message[0] = Convert.ToChar(Convert.ToByte(2));
+            message[0] = (char) 2;
 
             // Direction 1 sends '3'; any other value sends '4'.
             if (direction == 1)
@@ -274,7 +274,7 @@ namespace WelvoRix
         public string pumpStop(SerialPort comPort, byte busNum, byte address)
         {
             char[] message = new char[2];
-            message[0] = Convert.ToChar(Convert.ToByte(1));
+            message[0] = (char) 1;
             message[1] = 'S';
             
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
@@ -284,7 +284,7 @@ namespace WelvoRix
         {
             char[] message = new char[7];
 
-            message[0] = Convert.ToChar(Convert.ToByte(6));
+            message[0] = (char) 6;
             message[1] = 'p';
             message[2] = (char) relay;
             // The (byte) casts drop anything above 16 bits, so 500 becomes 1, 244 and 65536
@@ -303,9 +303,9 @@ namespace WelvoRix
 
             // Uses the same 'r' selector as resumeAutoAdj; only the leading count of 2 and the
             // bits byte tell them apart.
-            message[0] = Convert.ToChar(Convert.ToByte(2));
+            message[0] = (char) 2;
             message[1] = 'r';            
-            message[2] = Convert.ToChar(Convert.ToByte(bits));
+            message[2] = (char) bits;
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
         }
@@ -314,8 +314,8 @@ namespace WelvoRix
         {
             char[] message = new char[4];
 
-            message[0] = Convert.ToChar(Convert.ToByte(3));
-            message[1] = Convert.ToChar(Convert.ToByte(124));
+            message[0] = (char) 3;
+            message[1] = (char) 124;
             message[2] = Convert.ToChar(relayNumber);
             message[3] = Convert.ToChar(pwm);
             
@@ -326,7 +326,7 @@ namespace WelvoRix
         {
             char[] message = new char[2];
 
-            message[0] = Convert.ToChar(Convert.ToByte(1));
+            message[0] = (char) 1;
             message[1] = 'q';
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
@@ -336,7 +336,7 @@ namespace WelvoRix
         {
             char[] message = new char[4];
 
-            message[0] = Convert.ToChar(Convert.ToByte(3));
+            message[0] = (char) 3;
             message[1] = '@';
             message[2] = (char) (byte) (time >> 8);
             message[3] = (char) (byte) time;
@@ -348,7 +348,7 @@ namespace WelvoRix
         {
             char[] message = new char[2];
 
-            message[0] = Convert.ToChar(Convert.ToByte(1));
+            message[0] = (char) 1;
             // Shares 'r' with relayAll; the count of 1 and the absent data byte select this form.
             message[1] = 'r';
 
@@ -359,7 +359,7 @@ namespace WelvoRix
         {
             char[] message = new char[6];
 
-            message[0] = Convert.ToChar(Convert.ToByte(5));
+            message[0] = (char) 5;
             message[1] = 'w';
             message[2] = (char) relayNum;
             message[3] = (char) onOff;
@@ -373,7 +373,7 @@ namespace WelvoRix
         {
             char[] message = new char[5];
 
-            message[0] = Convert.ToChar(Convert.ToByte(4));
+            message[0] = (char) 4;
             // This selector is the character '7', not the byte value 7.
             message[1] = '7';
             message[2] = (char) fwRev;
@@ -387,9 +387,9 @@ namespace WelvoRix
         {
             char[] message = new char[5];
 
-            message[0] = Convert.ToChar(Convert.ToByte(4));
-            message[1] = Convert.ToChar(Convert.ToByte(0x84));
-            message[2] = Convert.ToChar(Convert.ToByte(0));
+            message[0] = (char) 4;
+            message[1] = (char) 0x84;
+            message[2] = (char) 0;
             message[3] = (char) (byte) (time >> 8);
             message[4] = (char) (byte) time;
 
@@ -400,8 +400,8 @@ namespace WelvoRix
         {
             char[] message = new char[3];
 
-            message[0] = Convert.ToChar(Convert.ToByte(2));
-            message[1] = Convert.ToChar(Convert.ToByte(0x85));
+            message[0] = (char) 2;
+            message[1] = (char) 0x85;
             // (byte) keeps only the low 8 bits, so 256 would go out as 0.
             message[2] = (char) (byte) percent;
 
@@ -412,9 +412,9 @@ namespace WelvoRix
         {
             char[] message = new char[4];
 
-            message[0] = Convert.ToChar(Convert.ToByte(3));
-            message[1] = Convert.ToChar(Convert.ToByte(0x87));
-            message[2] = Convert.ToChar(Convert.ToByte(1));
+            message[0] = (char) 3;
+            message[1] = (char) 0x87;
+            message[2] = (char) 1;
             message[3] = (char) (byte) percent;
             
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
@@ -424,8 +424,8 @@ namespace WelvoRix
         {
             char[] message = new char[2];
 
-            message[0] = Convert.ToChar(Convert.ToByte(1));
-            message[1] = Convert.ToChar(Convert.ToByte(0x86));
+            message[0] = (char) 1;
+            message[1] = (char) 0x86;
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
         }
@@ -433,7 +433,7 @@ namespace WelvoRix
         public string pumpSettings(SerialPort comPort, byte busNum, byte address)
         {
             char[] message = new char[2];
-            message[0] = Convert.ToChar(Convert.ToByte(1));
+            message[0] = (char) 1;
             message[1] = 'j';
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
@@ -442,7 +442,7 @@ namespace WelvoRix
         public string getLifespan(SerialPort comPort, byte busNum, byte address)
         {
             char[] message = new char[2];
-            message[0] = Convert.ToChar(Convert.ToByte(1));
+            message[0] = (char) 1;
             message[1] = 'W';
 
             return sendCommand(3000, comPort, createPacket(busNum, address, 210, message));
@@ -517,9 +517,9 @@ namespace WelvoRix
         public string analogVoltage(SerialPort comPort, byte busNum, byte address, int channel, int voltage)
         {
             char[] message = new char[11];
-            message[0]  = Convert.ToChar(Convert.ToByte(10));
-            message[1]  = Convert.ToChar(Convert.ToByte(128));
-            message[2]  = Convert.ToChar(Convert.ToByte(4));
+            message[0]  = (char) 10;
+            message[1]  = (char) 128;
+            message[2]  = (char) 4;
             // Channel c writes indices 2c+3 and 2c+4, so only channels 0 to 3 fit in the 11 bytes;
             // others throw IndexOutOfRangeException. Slots of the other channels stay zero.
             // Channel 2 at 1000 fills indices 7 and 8 with 3, 232.
