@@ -737,7 +737,7 @@ namespace WelvoRix
             // For example, index 2 gives 253.
             int tempBus = 0;
             if (cmbDeviceBus.SelectedIndex != 0)
-                tempBus = (255 - (byte)(Convert.ToByte(cmbDeviceBus.SelectedIndex)));
+                tempBus = (255 - Convert.ToByte(cmbDeviceBus.SelectedIndex));
 
             try
             {
@@ -799,7 +799,7 @@ namespace WelvoRix
             if (cmbBusNumber.SelectedIndex == 0)
                 busNum = 0;
             else
-                busNum = (byte)(0xff- (byte)(Convert.ToByte(cmbBusNumber.SelectedIndex)));
+                busNum = (byte)(0xff- Convert.ToByte(cmbBusNumber.SelectedIndex));
 
         }
 

@@ -49,13 +49,10 @@ namespace WelvoRix
 
         private async System.Threading.Tasks.Task setClock(System.IO.Ports.SerialPort sPort)
         {
-            string rxdat;
-            string[] clk = new string[5];
-
             // The time is read once, so all five fields come from the same moment. For example,
             // 09:05 on day 7 of month 3 gives "05", "09", "07", "03", then the two-digit year. The
             // invariant culture keeps the ':' a colon, whatever the user's time separator.
-            clk = System.DateTime.Now.ToString("mm:HH:dd:MM:yy", System.Globalization.CultureInfo.InvariantCulture).Split(':');
+            string[] clk = System.DateTime.Now.ToString("mm:HH:dd:MM:yy", System.Globalization.CultureInfo.InvariantCulture).Split(':');
 
             sPort.WriteLine("CAL RTC");
             sPort.ReadTo(">");
@@ -63,24 +60,22 @@ namespace WelvoRix
             // The fields are sent in the order minute, hour, day, month, year, each after the
             // previous ">" prompt.
             sPort.WriteLine("MINUTE " + clk[0]);
-            rxdat = sPort.ReadTo(">");
+            sPort.ReadTo(">");
             sPort.WriteLine("HOUR " + clk[1]);
-            rxdat = sPort.ReadTo(">");
+            sPort.ReadTo(">");
             sPort.WriteLine("DAY " + clk[2]);
-            rxdat = sPort.ReadTo(">");
+            sPort.ReadTo(">");
             sPort.WriteLine("MONTH " + clk[3]);
-            rxdat = sPort.ReadTo(">");
+            sPort.ReadTo(">");
             sPort.WriteLine("YEAR " + clk[4]);
-            rxdat = sPort.ReadTo(">");
+            sPort.ReadTo(">");
         }
 
         private async System.Threading.Tasks.Task clearNVRAM(System.IO.Ports.SerialPort sPort)
         {
-            string rxdat;
-
             sPort.WriteLine("CAL NVR");
             // The NVR menu first asks a delete question ending in `DEL "n": `; "Y" answers it.
-            rxdat = sPort.ReadTo("DEL \"n\": ");
+            sPort.ReadTo("DEL \"n\": ");
 
             sPort.WriteLine("Y");
             sPort.ReadTo(">");
@@ -97,10 +92,8 @@ namespace WelvoRix
 
         private async System.Threading.Tasks.Task clearCAL(System.IO.Ports.SerialPort sPort)
         {
-            string rxdat;
-
             sPort.WriteLine("CAL NVR");
-            rxdat = sPort.ReadTo("DEL \"n\": ");
+            sPort.ReadTo("DEL \"n\": ");
             sPort.WriteLine("Y");
             sPort.ReadTo(">");
             // Same as clearNVRAM but with NVRINIT instead of RESET. Afterwards it waits for "CMD:
@@ -197,12 +190,10 @@ namespace WelvoRix
 
         private async System.Threading.Tasks.Task wipeNVRAM(System.IO.Ports.SerialPort sPort)
         {
-            string rxdat;
-
             // Answers alternate between lower-case "y" at "?: " prompts and upper-case "Y" once
             // the "y" has come back.
             sPort.WriteLine("NVR ALL DEL");
-            rxdat = sPort.ReadTo("DEL \"n\": ");
+            sPort.ReadTo("DEL \"n\": ");
 
             sPort.WriteLine("Y");
             sPort.ReadTo(">");

@@ -220,7 +220,7 @@ namespace WelvoRix
                 foreach (var usbDevice in usbDevices)
                 {
                    
-                    truncatedDevice = Truncate((string)usbDevice.PnpDeviceID, 25);
+                    truncatedDevice = Truncate(usbDevice.PnpDeviceID, 25);
                     // The first 25 characters of the PnP ID are compared, which is exactly the
                     // length of this prefix, so any adapter with this vendor and product ID
                     // matches whatever serial number follows it. With showAll set, every USB
@@ -400,7 +400,6 @@ namespace WelvoRix
 
         public void AppendTextBox(string str)
         {
-            str = str.ToString();
             foreach (char c in str)
                 AppendTextBox(c);
         }
