@@ -639,15 +639,15 @@ namespace WelvoRix
 
                 // The recipe number in parentheses counts from 1, and a line without one goes to
                 // recipe 1. After the decrement, (1)–(14) map to columns 0–13.
-                UInt16 index2 = 1;
+                UInt16 recipe = 1;
                 if (line.IndexOf('(') != -1)
-                    index2 = getRecipeIndex(line);
-                index2--;
+                    recipe = getRecipeIndex(line);
+                recipe--;
 
                 if (line.Contains("TARGET"))
-                    target[index, index2] = parseShort(line);
+                    target[index, recipe] = parseShort(line);
                 else if (line.Contains("DEADBAND"))
-                    deadband[index, index2] = parseShort(line);
+                    deadband[index, recipe] = parseShort(line);
 
                 // Pump fields use a 1-based bracket number, so [1] maps to slot 0. TARGET and
                 // DEADBAND are stored above, before this step, with sensor slots counting from 0.
@@ -656,41 +656,41 @@ namespace WelvoRix
                 {
 
                     if (line.Contains("OFF"))
-                        type[index, index2] = 0;
+                        type[index, recipe] = 0;
                     else if (line.Contains("EC"))
-                        type[index, index2] = 1;
+                        type[index, recipe] = 1;
                     else if (line.Contains("PH"))
-                        type[index, index2] = 2;
+                        type[index, recipe] = 2;
                     else if (line.Contains("ORP"))
-                        type[index, index2] = 3;
+                        type[index, recipe] = 3;
                     else if (line.Contains("DO"))
-                        type[index, index2] = 4;
+                        type[index, recipe] = 4;
                     else
-                        type[index, index2] = parseByte(line);
+                        type[index, recipe] = parseByte(line);
 
                 }
                 if (line.Contains("MODE"))
                 {
                     if (line.Contains("UP"))
-                        mode[index, index2] = 0;
+                        mode[index, recipe] = 0;
                     else if (line.Contains("DOWN"))
-                        mode[index, index2] = 1;
+                        mode[index, recipe] = 1;
                 }
                 else if (line.Contains("LOCKED"))
                 {
                     if (line.Contains("T"))
-                        dlock[index, index2] = 1;
+                        dlock[index, recipe] = 1;
                     else if (line.Contains("F"))
-                        dlock[index, index2] = 0;
+                        dlock[index, recipe] = 0;
                     else
-                        dlock[index, index2] = parseByte(line);
+                        dlock[index, recipe] = parseByte(line);
 
                 }
                 else if (line.Contains("DOSE"))
-                    dose[index, index2] = parseShort(line);
+                    dose[index, recipe] = parseShort(line);
                 
                 else if (line.Contains("DELAY"))
-                    delay[index, index2] = parseShort(line);
+                    delay[index, recipe] = parseShort(line);
 
             }
             else if(line.Contains("FLOWRATE"))
