@@ -18,7 +18,7 @@ namespace WelvoRix
         private RadioButton radNorrorex;
         private GroupBox groupBox2;
         private CheckBox chkPurge;
-        private RadioButton radCurrentCulture;
+        private RadioButton radCustom;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -35,7 +35,7 @@ namespace WelvoRix
             this.outputRTB = new System.Windows.Forms.RichTextBox();
             this.downloadBtn = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.radCurrentCulture = new System.Windows.Forms.RadioButton();
+            this.radCustom = new System.Windows.Forms.RadioButton();
             this.radAGS = new System.Windows.Forms.RadioButton();
             this.radTelsatix = new System.Windows.Forms.RadioButton();
             this.radNorrorex = new System.Windows.Forms.RadioButton();
@@ -74,7 +74,7 @@ namespace WelvoRix
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.radCurrentCulture);
+            this.groupBox1.Controls.Add(this.radCustom);
             this.groupBox1.Controls.Add(this.radAGS);
             this.groupBox1.Controls.Add(this.radTelsatix);
             this.groupBox1.Controls.Add(this.radNorrorex);
@@ -85,17 +85,17 @@ namespace WelvoRix
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Logo";
             // 
-            // radCurrentCulture
+            // radCustom
             // 
-            this.radCurrentCulture.Appearance = System.Windows.Forms.Appearance.Button;
-            this.radCurrentCulture.AutoSize = true;
-            this.radCurrentCulture.Location = new System.Drawing.Point(215, 28);
-            this.radCurrentCulture.Name = "radCurrentCulture";
-            this.radCurrentCulture.Size = new System.Drawing.Size(87, 23);
-            this.radCurrentCulture.TabIndex = 3;
-            this.radCurrentCulture.Text = "Current Culture";
-            this.radCurrentCulture.UseVisualStyleBackColor = true;
-            this.radCurrentCulture.Visible = false;
+            this.radCustom.Appearance = System.Windows.Forms.Appearance.Button;
+            this.radCustom.AutoSize = true;
+            this.radCustom.Location = new System.Drawing.Point(215, 28);
+            this.radCustom.Name = "radCustom";
+            this.radCustom.Size = new System.Drawing.Size(87, 23);
+            this.radCustom.TabIndex = 3;
+            this.radCustom.Text = "Current Culture";
+            this.radCustom.UseVisualStyleBackColor = true;
+            this.radCustom.Visible = false;
             // 
             // radAGS
             // 

@@ -134,7 +134,7 @@ namespace WelvoRix
                 {
                     sendArray(sPort, font.start_screen_ixderen);
                 }
-                if (radCurrentCulture.Checked)
+                if (radCustom.Checked)
                 {
                     sendArray(sPort, font.customImg);
                 }
