@@ -256,9 +256,9 @@ namespace WelvoRix
                 }
 
             }
-            catch (Exception e3)
+            catch (Exception ex)
             {
-                Console.WriteLine(e3.ToString());
+                Console.WriteLine(ex.ToString());
                 sPort.Close();
                 AppendTextBox("\nDelay: " + delayTimeModbus + " ms\t" + System.DateTime.Now + "\n");
             }
@@ -423,9 +423,9 @@ namespace WelvoRix
             {
                 CommissionBoard(sPort, 0, 0xFF);
             }
-            catch (Exception e9)
+            catch (Exception ex)
             {
-                Console.WriteLine(e9.ToString());
+                Console.WriteLine(ex.ToString());
             }
 
         }
